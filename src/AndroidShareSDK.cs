@@ -1,0 +1,106 @@
+using UnityEngine;
+
+/// <summary>
+/// Android implementation that forwards each share call to static Java helpers through JNI; every
+/// call runs on the calling thread.
+/// </summary>
+public class AndroidShareSDK : IShareSDK
+{
+    public AndroidShareSDK() {}
+
+    /// <summary>
+    /// Must run before ShareToQQ so the QQ helper has an app id to share under.
+    /// </summary>
+    public void InitQQAppId(string appId)
+    {
+        CallQQAndroidInitAppId(appId);
+	}
+
+    public void OpenWeixin()
+    {
+        CallWeixinAndroidOpenWeixin();
+    }
+
+    public void ShareToWeixinMessage(string title, string summary, string url)
+    {
+        CallWeixinAndroidSendSessionReq(title , summary , url);
+    }
+
+    public void ShareImageToWeixinMessage(byte[] bytes)
+    {
+        CallWeixinAndroidSendBitmapReq(bytes);
+    }
+
+    public void ShareToWeixinPengyou(string title, string summary, string url)
+    {
+        CallWeixinAndroidSendTimelineReq(title, summary, url);
+    }
+
+    public void ShareToQQ(string title, string summary, string url, string image)
+    {
+        CallQQAndroidShare(title, summary, url, image);
+    }
+
+    /// <summary>
+    /// Each helper looks up the current Unity activity afresh and passes it to the Java side, which
+    /// needs a context to start the share.
+    /// </summary>
+    void CallQQAndroidInitAppId(string apiId)
+    {
+        AndroidJavaClass mainActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        AndroidJavaObject currentActivity = mainActivity.GetStatic<AndroidJavaObject> ("currentActivity");
+        AndroidJavaClass _unityObject = new AndroidJavaClass("com.syrevio.sg.QQUtil");
+        _unityObject.CallStatic("initAppId", currentActivity, apiId);
+    }
+
+	/// <summary>
+	/// The activity is fetched here but openWeixin is called with no arguments, so it goes unused.
+	/// </summary>
+	void CallWeixinAndroidOpenWeixin()
+    {
+        AndroidJavaClass mainActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject currentActivity = mainActivity.GetStatic<AndroidJavaObject> ("currentActivity");
+        AndroidJavaClass _unityObject = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
+        _unityObject.CallStatic("openWeixin");
+    }
+
+    /// <summary>
+    /// The byte array is marshalled to a Java byte[] on every call, so large images are copied
+    /// across JNI each time.
+    /// </summary>
+    void CallWeixinAndroidSendBitmapReq(byte[] bytes)
+    {
+        AndroidJavaClass mainActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject currentActivity = mainActivity.GetStatic<AndroidJavaObject> ("currentActivity");
+        AndroidJavaClass _unityObject = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
+        _unityObject.CallStatic("sendBitmapReq", currentActivity, bytes);
+    }
+
+    /// <summary>
+    /// Title, summary and url reach the Java method in this order; keep it aligned with the Java
+    /// signature.
+    /// </summary>
+    void CallWeixinAndroidSendSessionReq(string title, string sammary, string url)
+    {
+        AndroidJavaClass mainActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject currentActivity = mainActivity.GetStatic<AndroidJavaObject> ("currentActivity");
+        AndroidJavaClass _unityObject = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
+        _unityObject.CallStatic("sendSessionReq", currentActivity, title, sammary, url);
+    }
+
+    void CallWeixinAndroidSendTimelineReq(string title, string sammary, string url)
+    {
+        AndroidJavaClass mainActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject currentActivity = mainActivity.GetStatic<AndroidJavaObject> ("currentActivity");
+        AndroidJavaClass _unityObject = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
+        _unityObject.CallStatic("sendTimelineReq", currentActivity, title, sammary, url);
+    }
+
+    void CallQQAndroidShare(string title, string summary, string url, string image)
+    {
+        AndroidJavaClass mainActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject currentActivity = mainActivity.GetStatic<AndroidJavaObject> ("currentActivity");
+        AndroidJavaClass _unityObject = new AndroidJavaClass("com.syrevio.sg.QQUtil");
+        _unityObject.CallStatic("share", currentActivity, title, summary, url, image);
+    }
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+namespace DG.Tweening {
+    public static class DOTweenAnimationExtensions
+    {
+        /// <summary>
+        /// Also true for subclasses and implemented interfaces; false when t is null.
+        /// </summary>
+        public static bool IsSameOrSubclassOf<T>(this Component t){
+            return t is T;
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System.Collections;
+using System.Collections.Specialized;
+
+namespace LitJson
+{
+	/// <summary>
+	/// A single wrapper exposes the list and dictionary interfaces together, so it can hold either
+	/// a JSON array or an object. The Is flags and GetJsonType tell which it is.
+	/// </summary>
+	public interface IJsonWrapper : IList, ICollection, IDictionary, IEnumerable, IOrderedDictionary
+	{
+		bool IsArray { get; }
+
+		bool IsBoolean { get; }
+
+		bool IsDouble { get; }
+
+		bool IsInt { get; }
+
+		bool IsLong { get; }
+
+		bool IsObject { get; }
+
+		bool IsString { get; }
+
+		bool GetBoolean();
+
+		double GetDouble();
+
+		int GetInt();
+
+		JsonType GetJsonType();
+
+		long GetLong();
+
+		string GetString();
+
+		void SetBoolean(bool val);
+
+		void SetDouble(double val);
+
+		void SetInt(int val);
+
+		void SetJsonType(JsonType type);
+
+		void SetLong(long val);
+
+		void SetString(string val);
+
+		string ToJson();
+
+		void ToJson(JsonWriter writer);
+	}
+}

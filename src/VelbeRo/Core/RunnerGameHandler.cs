@@ -1,0 +1,102 @@
+using SuperSocket.ClientEngine;
+using UnityEngine;
+
+namespace VelbeRo.Core
+{
+	/// <summary>
+	/// Each method is bound to velbero message id by its attribute and only forwards the decoded
+	/// message to the room or battle manager singleton.
+	/// </summary>
+	public class RunnerGameHandler
+	{
+		[HandlerMethodAttribute(2171, typeof(Runner.RunnerRoomSetConfigResponse), "跑得快配置房间")]
+		private void OnRunnerRoomSetConfigResp(Runner.RunnerRoomSetConfigResponse resp)
+		{
+			SingletonMonoBehavior<RoomManager>.Instance.OnRunnerRoomSetConfigResp(resp);
+		}
+
+		[HandlerMethodAttribute(2176, typeof(Runner.RunnerGameSceneInfo), "进入游戏场景")]
+		private void OnRunnerRoomSceneInfoPush(Runner.RunnerGameSceneInfo resp)
+		{
+			SingletonMonoBehavior<RoomManager>.Instance.OnRunnerRoomSceneInfoPush(resp);
+
+		}
+
+		[HandlerMethodAttribute(2172, typeof(Runner.RunnerGameStatusPush), "Game状态Push")]
+		private void OnRunnerGameStatusPush(Runner.RunnerGameStatusPush push)
+		{
+			SingletonMonoBehavior<RoomManager>.Instance.OnRunnerGameStatusPush(push);
+		}
+
+		[HandlerMethodAttribute(2174, typeof(Runner.RunnerGameStatusSelectResponse), "选择的状态回包")]
+		private void OnRunnerStatusSelectResp(Runner.RunnerGameStatusSelectResponse resp)
+		{
+			SingletonMonoBehavior<BattleManager>.Instance.OnRunnerStatusSelect(resp);
+		}
+
+		/// <summary>
+		/// Message 2175 carries the same payload type as the 2174 response and goes to the same
+		/// BattleManager method, so a select response and its push are handled alike.
+		/// </summary>
+		[HandlerMethodAttribute(2175, typeof(Runner.RunnerGameStatusSelectResponse), "选择的状态回包")]
+		private void OnGodGameStatusSelectPush(Runner.RunnerGameStatusSelectResponse resp)
+		{
+			SingletonMonoBehavior<BattleManager>.Instance.OnRunnerStatusSelect(resp);
+		}
+
+		[HandlerMethodAttribute(2270, typeof(Runner.RunnerBattleStartResponse), "战斗开始Push")]
+		private void OnRunnerBattleStartPush(Runner.RunnerBattleStartResponse resp)
+		{
+			SingletonMonoBehavior<BattleManager>.Instance.OnRunnerBattleStartPush(resp);
+		}
+
+		[HandlerMethodAttribute(2340, typeof(Runner.RunnerBattleRoundOverResponse), "结束Push")]
+		private void OnRunnerBattleRoundOverPush(Runner.RunnerBattleRoundOverResponse resp)
+		{
+			// The round-over handler always runs first, so the manager has processed the final
+			// round before the match-end handling sees the same message.
+			SingletonMonoBehavior<BattleManager>.Instance.OnRunnerBattleRoundOverPush(resp);
+
+			// Only a round that ends the whole match also triggers the room-over path; ordinary
+			// rounds stop after the round-over call.
+			if(resp.isBattleRoomOver)
+            {
+				SingletonMonoBehavior<BattleManager>.Instance.OnRunnerBattleRoomOverPush(resp);
+            }
+		}
+
+		[HandlerMethodAttribute(2360, typeof(Runner.RunnerBattleReadyResponse), "准备响应")]
+		private void OnRunnerBattleReadyResp(Runner.RunnerBattleReadyResponse resp)
+		{
+			SingletonMonoBehavior<BattleManager>.Instance.OnRunnerBattleReadyResp(resp);
+		}
+
+		[HandlerMethodAttribute(2370, typeof(Runner.RunnerBattleReadyResponse), "准备Push")]
+		private void OnRunnerBattleReadyPush(Runner.RunnerBattleReadyResponse resp)
+		{
+			SingletonMonoBehavior<BattleManager>.Instance.OnRunnerBattleReadyPush(resp);
+		}
+
+		[HandlerMethodAttribute(2330, typeof(Runner.RunnerBattlePassResponse), "过Push")]
+		private void OnRunnerBattlePassPush(Runner.RunnerBattlePassResponse resp)
+		{
+			SingletonMonoBehavior<BattleManager>.Instance.OnRunnerBattlePass(resp);
+		}
+
+		[HandlerMethodAttribute(2290, typeof(Runner.RunnerBattleDiscardResponse), "出牌响应")]
+		private void OnRunnerBattleDiscardResp(Runner.RunnerBattleDiscardResponse resp)
+		{
+			SingletonMonoBehavior<BattleManager>.Instance.OnRunnerBattleDiscardResp(resp);
+		}
+
+		/// <summary>
+		/// The discard push shares its payload type with the 2290 response but goes to a separate
+		/// manager method.
+		/// </summary>
+		[HandlerMethodAttribute(2300, typeof(Runner.RunnerBattleDiscardResponse), "出牌Push")]
+		private void OnRunnerBattleDiscardPush(Runner.RunnerBattleDiscardResponse resp)
+		{
+			SingletonMonoBehavior<BattleManager>.Instance.OnRunnerBattleDiscardPush(resp);
+		}
+	}
+}

@@ -2,6 +2,14 @@ using ProtoBuf;
 
 namespace BeardGame;
 
+[ProtoContract(Name = "BeardCmdResult")]
+public enum BeardCmdResult
+{
+	[ProtoEnum(Name = "BEARD_RESULT_OK", Value = 1)]
+	BEARD_RESULT_OK = 1,
+	[ProtoEnum(Name = "BEARD_RESULT_ERROR", Value = 2)]
+	BEARD_RESULT_ERROR = 2
+}
 [ProtoContract(Name = "BeardGameStatus")]
 public enum BeardGameStatus
 {

@@ -55,7 +55,7 @@ namespace BeardGame
 		/// callers must check before use.
 		/// </summary>
 		private BeardOperateMessage _operate;
-		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"operate", IsStrict=false, DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"operate", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
 		public BeardOperateMessage operate
 		{

@@ -2,6 +2,12 @@ using ProtoBuf;
 
 namespace GodGame;
 
+[ProtoContract(Name = "GodCompareResult")]
+public enum GodCompareResult
+{
+	[ProtoEnum(Name = "ParamOneOutOfRule", Value = 1)]
+	ParamOneOutOfRule = 1
+}
 /// <summary>
 /// protobuf-net writes enum values as their numbers, so every value here is what goes on the wire
 /// to the server. Renumbering a member breaks messages in both directions.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using Event;
 using Model;
 
 public class BasePlayerUI : MonoBehaviour

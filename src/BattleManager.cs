@@ -2,7 +2,6 @@ using UnityEngine;
 using VelbeRo.Protobuf;
 using OxGame;
 using BeardGame;
-using CardOperate;
 using GodGame;
 using Runner;
 

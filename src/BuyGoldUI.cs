@@ -14,12 +14,12 @@ public class BuyGoldUI:Dialog
 
     private ExchangeItem[] _items;
 
-    private OneFramework.Log.ILog _log;
+    private ILog _log;
 
 
     void Start()
     {
-        _log = OneFramework.Log.OneLog.GetMultiLog<BuyGoldUI>();
+        _log = OneLog.GetMultiLog<BuyGoldUI>();
     }
 
 

@@ -7,6 +7,7 @@ public class ConsoleAppender : IAppender
 {
     public void DoAppend(LoggingEvent loggingEvent)
     {
+        Console.WriteLine(RenderLoggingEvent(loggingEvent));
     }
 
     private string RenderLoggingEvent(LoggingEvent loggingEvent)

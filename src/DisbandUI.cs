@@ -1,4 +1,3 @@
-using OneFramework.Log;
 using UnityEngine;
 using UnityEngine.UI;
 using Model;

@@ -7,6 +7,8 @@ using System.Text;
 /// </summary>
 public class FileAppender : IAppender
 {
+    private static readonly object _writeLock = new object();
+
     private string _folder;
 
     public FileAppender(string folder)
@@ -14,8 +16,24 @@ public class FileAppender : IAppender
         _folder = folder;
     }
 
+    /// <summary>
+    /// 每天一个文件：Folder/yyyy-MM-dd.log；各线程的写入排队进行
+    /// </summary>
     public void DoAppend(LoggingEvent loggingEvent)
     {
+        lock (_writeLock)
+        {
+            if (!CreateFolderIfNeed())
+            {
+                return;
+            }
+
+            string filepath = Path.Combine(_folder, DateTime.Now.ToString("yyyy-MM-dd") + ".log");
+            if (CreateFileIfNeed(filepath))
+            {
+                Write2File(filepath, RenderLoggingEvent(loggingEvent));
+            }
+        }
     }
 
     private string RenderLoggingEvent(LoggingEvent loggingEvent)

@@ -1,6 +1,5 @@
 using VelbeRo.Protobuf;
 using ProtoBuf;
-using StartScene;
 using UnityEngine;
 
 public class LoginUI : UIViewController

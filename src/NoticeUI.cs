@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-using OneCore.Proto;
 using VelbeRo.Protobuf;
 
 public class NoticeUI : Dialog

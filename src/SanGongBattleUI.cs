@@ -437,7 +437,7 @@ public class SanGongBattleUI : UIViewController
 		_imSdk.Login (GlobalData.myModel.PlayerName, GlobalData.myModel.PlayerId.ToString(), OnIMLoginCallback);
 	}
 
-	void OnIMLoginCallback(bool success, int uid)
+	void OnIMLoginCallback(bool success, uint uid)
 	{
 	}
 
@@ -1045,7 +1045,7 @@ public class SanGongBattleUI : UIViewController
 			// In the fish mode every pair of players with different hand types trades chips, at
 			// the smaller of their two bets. Chips fly from j to i, staggered by 0.5 s for each i.
 			// Equal hand types exchange nothing.
-			if(SanGongConfig.SanGongPlayingMethod == SanGongGame.enPlayingMethod.MUSHI_FISH)
+			if(SanGongConfig.SanGongGameType == SanGongGame.enGameType.MUSHI_TYPE && SanGongConfig.MuShiPlayingMethod == SanGongGame.enPlayingMethod.MUSHI_FISH)
 			{
 				// 两两对比
 				for(int j = i+1; j < results.Length; j++)
@@ -1406,7 +1406,7 @@ public class SanGongBattleUI : UIViewController
 			}
 			Sprite[] sprs = SingletonMonoBehavior<Game>.Instance.TextureManager.LoadFaceSprites(expression);
 			playerUi.PlayFaceAnimate(sprs,()=>{
-			}); 
+			}, -1); 
 			Sprite faceSpr = SingletonMonoBehavior<Game>.Instance.TextureManager.LoadFaceSprite(expression);
 			if(null != faceSpr)
 			{

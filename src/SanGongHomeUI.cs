@@ -1,4 +1,3 @@
-using OneHotFix;
 using VelbeRo.Protobuf;
 using ProtoBuf;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using DG.Tweening;
 using Model;
 using SanGongGame;
-using StartScene;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;

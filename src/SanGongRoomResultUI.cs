@@ -1,4 +1,3 @@
-using OneFramework.Log;
 using VelbeRo.Protobuf;
 using UnityEngine;
 using UnityEngine.UI;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Platform;
 using VelbeRo.Protobuf;
-using VelbeRo.Protobuf.ExtensionMethod;
 using Model;
 
 /// <summary>

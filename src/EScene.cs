@@ -1,0 +1,9 @@
+/// <summary>
+/// 主界面
+/// </summary>
+public enum EScene
+{
+    Login,
+    SanGongHome,
+    SanGongBattle
+}

@@ -1,0 +1,21 @@
+// Stand-in for DOTween (DG.Tweening): TweenParams, settings that SetAs copies onto a tween.
+namespace DG.Tweening
+{
+    public class TweenParams
+    {
+        internal Ease _ease = Ease.OutQuad;
+        internal bool _isIndependentUpdate;
+
+        public TweenParams SetEase(Ease ease, float? overshootOrAmplitude = null, float? period = null)
+        {
+            _ease = ease;
+            return this;
+        }
+
+        public TweenParams SetUpdate(bool isIndependentUpdate)
+        {
+            _isIndependentUpdate = isIndependentUpdate;
+            return this;
+        }
+    }
+}

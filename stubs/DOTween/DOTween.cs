@@ -75,5 +75,10 @@ namespace DG.Tweening
             }
             _tweens.RemoveAll(t => t._killed || t._nested);
         }
+
+        internal static void Clear()
+        {
+            _tweens.Clear();
+        }
     }
 }

@@ -34,28 +34,40 @@ namespace SanGongServer
                 }
             }
 
+            Start();
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        /// <summary>
+        /// Starts the listeners and, on a background thread, the heartbeat on every link (the client drops a link
+        /// after 20 s without one) and the disband votes' two-minute limit. The tests run the servers in-process
+        /// with it.
+        /// </summary>
+        public static void Start()
+        {
             HttpImages.Start(World.HttpPort);
             Connection.Listen("login", World.LoginPort, LoginServer.OnPacket, LoginServer.OnClose);
             Connection.Listen("game", World.GamePort, GameServer.OnPacket, GameServer.OnClose);
             Console.WriteLine("checkStatus " + World.CheckStatus);
 
-            // The heartbeat on every link (the client drops a link after 20 s without one), and the disband votes'
-            // two-minute limit.
-            while (true)
+            new Thread(() =>
             {
-                Thread.Sleep(HeartbeatMilliseconds);
-                lock (World.Lock)
+                while (true)
                 {
-                    foreach (Connection conn in World.Connections)
+                    Thread.Sleep(HeartbeatMilliseconds);
+                    lock (World.Lock)
                     {
-                        conn.SendHeartbeat();
-                    }
-                    foreach (Room room in new List<Room>(World.Rooms.Values))
-                    {
-                        room.Tick();
+                        foreach (Connection conn in World.Connections)
+                        {
+                            conn.SendHeartbeat();
+                        }
+                        foreach (Room room in new List<Room>(World.Rooms.Values))
+                        {
+                            room.Tick();
+                        }
                     }
                 }
-            }
+            }) { IsBackground = true }.Start();
         }
     }
 }

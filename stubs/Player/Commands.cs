@@ -142,7 +142,7 @@ namespace SanGongPlayer
                     {
                         return null;
                     }
-                    var data = new PointerEventData(EventSystem.current);
+                    var data = new PointerEventData();
                     data.position = new Vector2(float.Parse(args[a]), float.Parse(args[a + 1]));
                     values[i] = data;
                     a += 2;

@@ -98,6 +98,7 @@ namespace UnityEngine
             SceneManager.Reset();
             Resources.Reset();
             PlayerPrefs.Reset();
+            DG.Tweening.TweenManager.Clear();
             Time.time = 0;
             Time.deltaTime = 0;
             Time.frameCount = 0;

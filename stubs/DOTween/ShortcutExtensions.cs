@@ -7,13 +7,13 @@ namespace DG.Tweening
 {
     public static class ShortcutExtensions
     {
-        public static Tweener DOLocalMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
+        public static Tweener DOLocalMove(this Transform target, Vector3 endValue, float duration)
         {
             return new ValueTweener<Vector3>(() => target.localPosition, v => target.localPosition = v, endValue, duration,
                 DOTween.Lerp, (a, b) => a + b, target);
         }
 
-        public static Tweener DOLocalMoveY(this Transform target, float endValue, float duration, bool snapping = false)
+        public static Tweener DOLocalMoveY(this Transform target, float endValue, float duration)
         {
             return new ValueTweener<float>(() => target.localPosition.y, y =>
             {
@@ -22,7 +22,7 @@ namespace DG.Tweening
             }, endValue, duration, (a, b, t) => a + (b - a) * t, (a, b) => a + b, target);
         }
 
-        public static Tweener DORotate(this Transform target, Vector3 endValue, float duration, RotateMode mode = RotateMode.Fast)
+        public static Tweener DORotate(this Transform target, Vector3 endValue, float duration)
         {
             return new ValueTweener<Vector3>(() => target.rotation.eulerAngles, v => target.rotation = Quaternion.Euler(v.x, v.y, v.z),
                 endValue, duration, DOTween.LerpAngles, (a, b) => a + b, target);

@@ -30,7 +30,7 @@ namespace DG.Tweening
         }
 
         // Rewinds to the start values and plays again (a killed tween stays dead).
-        public static void Restart(this Tween t, bool includeDelay = true, float changeDelayTo = -1)
+        public static void Restart(this Tween t, bool includeDelay = true)
         {
             if (t._killed || t.TargetDestroyed())
             {

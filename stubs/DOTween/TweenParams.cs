@@ -6,7 +6,7 @@ namespace DG.Tweening
         internal Ease _ease = Ease.OutQuad;
         internal bool _isIndependentUpdate;
 
-        public TweenParams SetEase(Ease ease, float? overshootOrAmplitude = null, float? period = null)
+        public TweenParams SetEase(Ease ease)
         {
             _ease = ease;
             return this;

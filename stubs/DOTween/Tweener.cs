@@ -6,7 +6,7 @@ namespace DG.Tweening
 {
     public abstract class Tweener : Tween
     {
-        public abstract Tweener ChangeStartValue(object newStartValue, float newDuration = -1);
+        public abstract Tweener ChangeStartValue(object newStartValue);
 
         internal static float Eased(Ease ease, float t)
         {
@@ -73,14 +73,10 @@ namespace DG.Tweening
         }
 
         // Sets the start value and rewinds to it, still playing.
-        public override Tweener ChangeStartValue(object newStartValue, float newDuration = -1)
+        public override Tweener ChangeStartValue(object newStartValue)
         {
             _start = (T)newStartValue;
             _startGiven = true;
-            if (newDuration > 0)
-            {
-                _duration = newDuration;
-            }
             _elapsed = 0;
             _isComplete = false;
             if (!TargetDestroyed())

@@ -22,9 +22,4 @@ namespace DG.Tweening
         Restart,
         Yoyo
     }
-
-    public enum RotateMode
-    {
-        Fast
-    }
 }

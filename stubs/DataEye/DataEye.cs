@@ -1,5 +1,5 @@
-// Stand-in for the DataEye analytics SDK (DCAgent, DCAccount, DCVirtualCurrency, DCReportMode): keeps and prints
-// what it is given; nothing is sent anywhere.
+// Stand-in for the DataEye analytics SDK (DCAgent, DCAccount, DCVirtualCurrency, DCReportMode): prints what it
+// is given; nothing is sent anywhere.
 using System;
 
 public enum DCReportMode
@@ -10,10 +10,6 @@ public enum DCReportMode
 public class DCAgent
 {
     private static readonly DCAgent _instance = new DCAgent();
-    internal static DCReportMode _reportMode;
-    internal static uint _uploadInterval;
-    internal string _appId;
-    internal string _channelId;
 
     public static DCAgent getInstance()
     {
@@ -22,20 +18,16 @@ public class DCAgent
 
     public void initWithAppIdAndChannelId(string appId, string channelId)
     {
-        _appId = appId;
-        _channelId = channelId;
         Console.WriteLine("[DataEye] init " + appId + " " + channelId);
     }
 
     public static void setReportMode(DCReportMode mode)
     {
-        _reportMode = mode;
         Console.WriteLine("[DataEye] report mode " + mode);
     }
 
     public static void setUploadInterval(uint time)
     {
-        _uploadInterval = time;
         Console.WriteLine("[DataEye] upload interval " + time);
     }
 
@@ -48,7 +40,6 @@ public class DCAgent
 public static class DCAccount
 {
     internal static string _accountId;
-    internal static int _level;
 
     public static void login(string accountId)
     {
@@ -64,7 +55,6 @@ public static class DCAccount
 
     public static void setLevel(int level)
     {
-        _level = level;
         Console.WriteLine("[DataEye] level " + level);
     }
 }

@@ -1,7 +1,6 @@
 // Stand-in for the Unity player's input: runs frames in real time and carries out the commands typed on standard
 // input (click, type, show, mouse, key, wait, quit) on the game's components.
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -60,10 +59,10 @@ namespace SanGongPlayer
                 switch (words[0])
                 {
                     case "click":
-                        Click(words, output);
+                        Click(words);
                         break;
                     case "type":
-                        Type(line, words, output);
+                        TypeText(line, words);
                         break;
                     case "show":
                         Show(output);
@@ -98,7 +97,7 @@ namespace SanGongPlayer
         /// <summary>
         /// click Type[#n].Method [args]: a public method of the n-th active component of that type.
         /// </summary>
-        private static void Click(string[] words, TextWriter output)
+        private static void Click(string[] words)
         {
             string target = words[1];
             int dot = target.LastIndexOf('.');
@@ -111,7 +110,7 @@ namespace SanGongPlayer
                 {
                     continue;
                 }
-                object[] values = Convert(m.GetParameters(), args);
+                object[] values = Arguments(m.GetParameters(), args);
                 if (values != null)
                 {
                     m.Invoke(c, values);
@@ -121,7 +120,7 @@ namespace SanGongPlayer
             throw new MissingMethodException(c.GetType().Name, name + " with " + args.Length + " argument(s)");
         }
 
-        private static object[] Convert(ParameterInfo[] parameters, string[] args)
+        private static object[] Arguments(ParameterInfo[] parameters, string[] args)
         {
             var values = new object[parameters.Length];
             int a = 0;
@@ -153,7 +152,7 @@ namespace SanGongPlayer
                 }
                 else if (t == typeof(string) || t.IsPrimitive)
                 {
-                    values[i] = System.Convert.ChangeType(args[a++], t);
+                    values[i] = Convert.ChangeType(args[a++], t);
                 }
                 else
                 {
@@ -166,7 +165,7 @@ namespace SanGongPlayer
         /// <summary>
         /// type Type[#n]._field text: puts the text into the InputField that field holds.
         /// </summary>
-        private static void Type(string line, string[] words, TextWriter output)
+        private static void TypeText(string line, string[] words)
         {
             string target = words[1];
             int dot = target.LastIndexOf('.');
@@ -198,25 +197,13 @@ namespace SanGongPlayer
                 }
                 foreach (var c in go.GetComponents<Component>())
                 {
-                    if (IsType(c.GetType(), typeName) && (!(c is Behaviour b) || b.enabled) && found++ == index)
+                    if (Scenes.IsType(c.GetType(), typeName) && (!(c is Behaviour b) || b.enabled) && found++ == index)
                     {
                         return c;
                     }
                 }
             }
             throw new ArgumentException("no active " + spec);
-        }
-
-        private static bool IsType(Type t, string name)
-        {
-            for (; t != null; t = t.BaseType)
-            {
-                if (t.Name == name)
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         /// <summary>
@@ -246,9 +233,11 @@ namespace SanGongPlayer
                 line.Append(" text=\"").Append(text.text.Replace("\n", "\\n")).Append('"');
             }
             var image = go.GetComponent<Image>();
-            if (image != null && image.sprite != null)
+            // A card face turned edge-on (SanGongCardUI.ShowBackSide) is not seen.
+            if (image != null && image.sprite != null && !IsEdgeOn(go.transform))
             {
-                line.Append(" sprite=").Append(image.sprite.name);
+                // A picture downloaded by UIController.LoadImage has no name.
+                line.Append(" sprite=").Append(string.IsNullOrEmpty(image.sprite.name) ? "(picture)" : image.sprite.name);
             }
             var toggle = go.GetComponent<Toggle>();
             if (toggle != null)
@@ -266,6 +255,12 @@ namespace SanGongPlayer
                 var child = go.transform.GetChild(i).gameObject;
                 Show(child, path + "/" + child.name, output);
             }
+        }
+
+        private static bool IsEdgeOn(Transform t)
+        {
+            Vector3 angles = t.localEulerAngles;
+            return Math.Abs(Math.Cos(angles.x * Math.PI / 180)) < 0.01 || Math.Abs(Math.Cos(angles.y * Math.PI / 180)) < 0.01;
         }
     }
 }

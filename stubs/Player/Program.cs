@@ -56,7 +56,10 @@ namespace SanGongPlayer
                 Commands.RunFrame();
                 while (!quit && lines.TryTake(out string line))
                 {
-                    quit = !Commands.Execute(line, Console.Out);
+                    if (!Commands.Execute(line, Console.Out))
+                    {
+                        quit = true;
+                    }
                 }
                 if (lines.IsCompleted)
                 {

@@ -10,8 +10,7 @@ namespace UnityEngine
 {
     public enum TextureFormat
     {
-        ARGB32 = 5,
-        RGBA32 = 4
+        ARGB32 = 5
     }
 
     public class Texture : Object
@@ -145,10 +144,8 @@ namespace UnityEngine
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
-            return new Sprite { texture = texture, textureRect = rect, name = "" };
+            return new Sprite { textureRect = rect, name = "" };
         }
-
-        public Texture2D texture { get; private set; }
 
         public Rect rect
         {
@@ -174,7 +171,7 @@ namespace UnityEngine
         {
         }
 
-        public float length { get; internal set; } = 1f;
+        public float length { get; } = 1f;
     }
 
     public class TextAsset : Object

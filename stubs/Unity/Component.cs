@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine (UnityEngine): Component and Behaviour, the parts attached to a GameObject.
-using System;
 
 namespace UnityEngine
 {
@@ -28,19 +27,9 @@ namespace UnityEngine
             return _gameObject.GetComponent<T>();
         }
 
-        public Component GetComponent(Type type)
+        public T[] GetComponentsInChildren<T>()
         {
-            return _gameObject.GetComponent(type);
-        }
-
-        public T GetComponentInChildren<T>(bool includeInactive = false)
-        {
-            return _gameObject.GetComponentInChildren<T>(includeInactive);
-        }
-
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
-        {
-            return _gameObject.GetComponentsInChildren<T>(includeInactive);
+            return _gameObject.GetComponentsInChildren<T>();
         }
     }
 

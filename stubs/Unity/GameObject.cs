@@ -12,10 +12,6 @@ namespace UnityEngine
         internal bool _keepOnLoad;
         private readonly Transform _transform;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         // Every object gets a RectTransform: the scenes are all UI, and a RectTransform is a Transform.
         public GameObject(string name, params Type[] components)
         {
@@ -89,18 +85,6 @@ namespace UnityEngine
             return default(T);
         }
 
-        public Component GetComponent(Type type)
-        {
-            foreach (Component c in _components)
-            {
-                if (type.IsInstanceOfType(c))
-                {
-                    return c;
-                }
-            }
-            return null;
-        }
-
         public T[] GetComponents<T>()
         {
             List<T> list = new List<T>();
@@ -114,22 +98,17 @@ namespace UnityEngine
             return list.ToArray();
         }
 
-        public T GetComponentInChildren<T>(bool includeInactive = false)
-        {
-            T[] all = GetComponentsInChildren<T>(includeInactive);
-            return all.Length > 0 ? all[0] : default(T);
-        }
-
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
+        // Component.GetComponentsInChildren: the active objects only.
+        internal T[] GetComponentsInChildren<T>()
         {
             List<T> list = new List<T>();
-            CollectInChildren(list, includeInactive);
+            CollectInChildren(list);
             return list.ToArray();
         }
 
-        private void CollectInChildren<T>(List<T> list, bool includeInactive)
+        private void CollectInChildren<T>(List<T> list)
         {
-            if (!includeInactive && !activeInHierarchy)
+            if (!activeInHierarchy)
             {
                 return;
             }
@@ -142,7 +121,7 @@ namespace UnityEngine
             }
             for (int i = 0; i < _transform.childCount; i++)
             {
-                _transform.GetChild(i).gameObject.CollectInChildren(list, includeInactive);
+                _transform.GetChild(i).gameObject.CollectInChildren(list);
             }
         }
 

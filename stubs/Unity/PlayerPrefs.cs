@@ -35,9 +35,9 @@ namespace UnityEngine
             return Values.ContainsKey(key);
         }
 
-        public static int GetInt(string key, int defaultValue = 0)
+        public static int GetInt(string key)
         {
-            return Values.TryGetValue(key, out string v) && v.StartsWith("i:") ? int.Parse(v.Substring(2)) : defaultValue;
+            return Values.TryGetValue(key, out string v) && v.StartsWith("i:") ? int.Parse(v.Substring(2)) : 0;
         }
 
         public static void SetInt(string key, int value)
@@ -46,9 +46,9 @@ namespace UnityEngine
             Save();
         }
 
-        public static string GetString(string key, string defaultValue = "")
+        public static string GetString(string key)
         {
-            return Values.TryGetValue(key, out string v) && v.StartsWith("s:") ? v.Substring(2) : defaultValue;
+            return Values.TryGetValue(key, out string v) && v.StartsWith("s:") ? v.Substring(2) : "";
         }
 
         public static void SetString(string key, string value)

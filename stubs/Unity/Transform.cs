@@ -15,7 +15,6 @@ namespace UnityEngine
         public Transform parent
         {
             get { return _parent; }
-            set { SetParent(value, true); }
         }
 
         public int childCount
@@ -26,20 +25,6 @@ namespace UnityEngine
         public Transform GetChild(int index)
         {
             return _children[index];
-        }
-
-        public Transform Find(string n)
-        {
-            Transform t = this;
-            foreach (string part in n.Split('/'))
-            {
-                t = t._children.Find(c => c.name == part);
-                if ((object)t == null)
-                {
-                    return null;
-                }
-            }
-            return t;
         }
 
         public void SetParent(Transform parent)

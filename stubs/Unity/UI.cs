@@ -13,7 +13,6 @@ namespace UnityEngine.UI
         public virtual Material material
         {
             get { return _material ??= new Material(); }
-            set { _material = value; }
         }
 
         public virtual Texture mainTexture
@@ -62,7 +61,7 @@ namespace UnityEngine.UI
     {
         private string _text = "";
 
-        public int fontSize { get; set; } = 14;
+        public int fontSize { get; } = 14;
 
         public virtual string text
         {
@@ -112,12 +111,10 @@ namespace UnityEngine.UI
     {
         private static Texture2D _white;
 
-        public Texture texture { get; set; }
-
-        // Without a texture, a blank white one, as Unity does.
+        // No texture is ever given: a blank white one, as Unity does then.
         public override Texture mainTexture
         {
-            get { return texture ?? (_white ??= new Texture2D()); }
+            get { return _white ??= new Texture2D(); }
         }
 
         public override void SetNativeSize()

@@ -47,8 +47,7 @@ namespace YunvaIM
         }
 
         // With no recording running the response has an empty path.
-        public void RecordStopRequest(Action<ImRecordStopResp> RecordResponse, Action<ImUploadFileResp> UploadResp = null,
-            Action<object> SpeechResp = null)
+        public void RecordStopRequest(Action<ImRecordStopResp> RecordResponse)
         {
             var resp = new ImRecordStopResp { strfilepath = "" };
             if (_recordPath != null)

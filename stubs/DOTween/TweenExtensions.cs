@@ -2,17 +2,18 @@
 // building (TweenSettingsExtensions).
 namespace DG.Tweening
 {
+    // Like DOTween, each ignores a null tween (one that was never made).
     public static class TweenExtensions
     {
         public static bool IsPlaying(this Tween t)
         {
-            return t._isPlaying && !t._killed;
+            return t != null && t._isPlaying && !t._killed;
         }
 
         // complete: jump to the end first (OnComplete is called).
         public static void Kill(this Tween t, bool complete = false)
         {
-            if (t._killed)
+            if (t == null || t._killed)
             {
                 return;
             }
@@ -25,14 +26,17 @@ namespace DG.Tweening
 
         public static T Pause<T>(this T t) where T : Tween
         {
-            t._isPlaying = false;
+            if (t != null)
+            {
+                t._isPlaying = false;
+            }
             return t;
         }
 
         // Rewinds to the start values and plays again (a killed tween stays dead).
         public static void Restart(this Tween t, bool includeDelay = true)
         {
-            if (t._killed || t.TargetDestroyed())
+            if (t == null || t._killed || t.TargetDestroyed())
             {
                 return;
             }

@@ -85,6 +85,8 @@ namespace UnityEngine
                     Debug.LogException(e);
                 }
             }
+            // Scripts switched on during this frame start before its end-of-frame coroutines.
+            World.RunStarts();
             Scheduler.ResumeEndOfFrame();
             World.ProcessDestroys();
             Input._keysDown.Clear();

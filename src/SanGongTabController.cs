@@ -80,6 +80,7 @@ public class SanGongTabController : SingletonMonoBehavior<SanGongTabController>
                 // Entering the lobby checks the connection first, as when coming back from the
                 // table or from login.
                 SingletonMonoBehavior<UserManager>.Instance.ConnectIfNeed();
+                SingletonMonoBehavior<Game>.Instance.SetPlatformSocketHandler(_homeController);
                 _homeController.Open();
                 break;
             case EScene.SanGongBattle:

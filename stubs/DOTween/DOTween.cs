@@ -14,7 +14,7 @@ namespace DG.Tweening
 
         public static Tweener To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration)
         {
-            return new ValueTweener<float>(getter, setter, endValue, duration, (a, b, t) => a + (b - a) * t, (a, b) => a + b);
+            return new ValueTweener<float>(getter, setter, endValue, duration, Lerp, (a, b) => a + b);
         }
 
         // Tweens the rotation through Euler angles, the shortest way round.
@@ -22,6 +22,11 @@ namespace DG.Tweening
         {
             return new ValueTweener<Vector3>(() => getter().eulerAngles, v => setter(Quaternion.Euler(v.x, v.y, v.z)),
                 endValue, duration, LerpAngles, (a, b) => a + b);
+        }
+
+        internal static float Lerp(float a, float b, float t)
+        {
+            return a + (b - a) * t;
         }
 
         internal static Vector3 Lerp(Vector3 a, Vector3 b, float t)

@@ -19,7 +19,7 @@ namespace DG.Tweening
             {
                 Vector3 p = target.localPosition;
                 target.localPosition = new Vector3(p.x, y, p.z);
-            }, endValue, duration, (a, b, t) => a + (b - a) * t, (a, b) => a + b, target);
+            }, endValue, duration, DOTween.Lerp, (a, b) => a + b, target);
         }
 
         public static Tweener DORotate(this Transform target, Vector3 endValue, float duration)
@@ -53,7 +53,7 @@ namespace DG.Tweening
             {
                 Color c = target.color;
                 target.color = new Color(c.r, c.g, c.b, a);
-            }, endValue, duration, (a, b, t) => a + (b - a) * t, (a, b) => a + b, target);
+            }, endValue, duration, DOTween.Lerp, (a, b) => a + b, target);
         }
     }
 }

@@ -77,8 +77,7 @@ namespace DG.Tweening
         {
             _start = (T)newStartValue;
             _startGiven = true;
-            _elapsed = 0;
-            _isComplete = false;
+            base.Rewind();
             if (!TargetDestroyed())
             {
                 _setter(_start);

@@ -136,11 +136,7 @@ namespace SanGongServer
             }
             conn.User = user;
             user.Game = conn;
-            var resp = new GameServerUserVerifyResponse { result = PlatformResult.PLATFORM_RESULT_OK, isUserInRoom = user.Room != null };
-            if (user.Room != null)
-            {
-                resp.userInRoom = new UserInRoom { KindID = World.KindId, ServerID = World.ServerId, RoomID = user.Room.Id };
-            }
+            var resp = new GameServerUserVerifyResponse { result = PlatformResult.PLATFORM_RESULT_OK, isUserInRoom = user.Room != null, userInRoom = user.InRoom() };
             conn.Send(PlatformCmd.CMD_GAME_SERVER_USER_VERIFY_RESP, resp);
             conn.Send(PlatformCmd.CMD_USER_GAME_SERVER_LOGIN_FINISH, new GameServerLoginFinish());
         }

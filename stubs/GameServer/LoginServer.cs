@@ -109,11 +109,8 @@ namespace SanGongServer
                 isUserInRoom = user.Room != null,
                 loginSession = user.Session,
                 recordOverview = user.Overview(),
+                userInRoom = user.InRoom(),
             };
-            if (user.Room != null)
-            {
-                resp.userInRoom = new UserInRoom { KindID = World.KindId, ServerID = World.ServerId, RoomID = user.Room.Id };
-            }
             conn.Send(PlatformCmd.CMD_USER_VERIFY_RESP, resp);
 
             var types = new AllRunGameType();

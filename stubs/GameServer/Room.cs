@@ -127,22 +127,21 @@ namespace SanGongServer
         /// </summary>
         public void SendOthers(User except, PlatformCmd cmd, IExtensible body)
         {
-            foreach (Seat seat in Seats)
-            {
-                if (seat.User != except && seat.User.Game != null)
-                {
-                    seat.User.Game.Send(cmd, body);
-                }
-            }
+            ForOthers(except, game => game.Send(cmd, body));
         }
 
         public void SendOthers(User except, SanGongGameCmd cmd, IExtensible body)
+        {
+            ForOthers(except, game => game.Send(cmd, body));
+        }
+
+        private void ForOthers(User except, Action<Connection> send)
         {
             foreach (Seat seat in Seats)
             {
                 if (seat.User != except && seat.User.Game != null)
                 {
-                    seat.User.Game.Send(cmd, body);
+                    send(seat.User.Game);
                 }
             }
         }
@@ -421,7 +420,7 @@ namespace SanGongServer
         }
 
         /// <summary>
-        /// All bets are in: status Playing, and in MuShi the first turn (4289).
+        /// All bets are in: status Playing, and in MuShi the first turn (4289), the one StartRound worked out.
         /// </summary>
         private void StartPlaying()
         {
@@ -429,7 +428,6 @@ namespace SanGongServer
             SendStatus();
             if (IsMuShi)
             {
-                _turn = TurnPair(TurnOrder()[0]);
                 SendOthers(null, SanGongGameCmd.CMD_BATTLE_MUSHI_ADDSCORE_FINISH_PUSH, new MushiAllAddScoreFinishPush { mushiOperatorPair = _turn });
             }
         }

@@ -53,6 +53,14 @@ namespace SanGongServer
         {
             return new RecordOverview { winCount = WinCount, lostCount = LostCount, drawCount = DrawCount };
         }
+
+        /// <summary>
+        /// Where the player still sits, for the verify replies of both servers; null when in no room.
+        /// </summary>
+        public UserInRoom InRoom()
+        {
+            return Room == null ? null : new UserInRoom { KindID = World.KindId, ServerID = World.ServerId, RoomID = Room.Id };
+        }
     }
 
     public static class World

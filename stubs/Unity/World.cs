@@ -383,7 +383,10 @@ namespace UnityEngine
             to._localPosition = from._localPosition;
             to._localScale = from._localScale;
             to._rotation = from._rotation;
-            ((RectTransform)to)._sizeDelta = from is RectTransform rt ? rt._sizeDelta : ((RectTransform)to)._sizeDelta;
+            if (from is RectTransform rt)
+            {
+                ((RectTransform)to)._sizeDelta = rt._sizeDelta;
+            }
             if ((object)parent != null)
             {
                 to._parent = parent;

@@ -82,6 +82,7 @@ public class SanGongTabController : SingletonMonoBehavior<SanGongTabController>
                 SingletonMonoBehavior<UserManager>.Instance.ConnectIfNeed();
                 SingletonMonoBehavior<Game>.Instance.SetPlatformSocketHandler(_homeController);
                 _homeController.Open();
+                _currentController = _homeController;
                 break;
             case EScene.SanGongBattle:
                 _sanGongBattleUI.Open();

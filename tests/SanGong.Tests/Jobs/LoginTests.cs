@@ -9,9 +9,6 @@ namespace SanGong.Tests.Jobs
     {
         private static string MyId()
         {
-            // Goto(SanGongHome) opens the home view without making it the current tab, so after a logout the My
-            // tab button does nothing until another tab was chosen.
-            Play.Click("SanGongTabController.OnHomeClick");
             Play.Click("SanGongTabController.OnMyClick");
             return Play.Text("_myController/*_idText");
         }

@@ -113,17 +113,7 @@ namespace SanGongServer
 
         private bool ReadFully(byte[] buffer, int offset, int count)
         {
-            while (count > 0)
-            {
-                int n = _stream.Read(buffer, offset, count);
-                if (n <= 0)
-                {
-                    return false;
-                }
-                offset += n;
-                count -= n;
-            }
-            return true;
+            return _stream.ReadAtLeast(buffer.AsSpan(offset, count), count, false) == count;
         }
 
         public void Send(PlatformCmd sub, IExtensible body)

@@ -120,17 +120,7 @@ namespace SanGong.Tests.Jobs
 
         private static bool Read(Stream stream, byte[] buffer, int offset, int count)
         {
-            while (count > 0)
-            {
-                int n = stream.Read(buffer, offset, count);
-                if (n <= 0)
-                {
-                    return false;
-                }
-                offset += n;
-                count -= n;
-            }
-            return true;
+            return stream.ReadAtLeast(buffer.AsSpan(offset, count), count, false) == count;
         }
 
         private static void Write(TcpClient client, byte[] packet)

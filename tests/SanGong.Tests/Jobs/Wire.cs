@@ -181,16 +181,7 @@ namespace SanGong.Tests.Jobs
 
         private static bool ReadFully(Stream stream, byte[] buffer)
         {
-            for (int done = 0; done < buffer.Length;)
-            {
-                int n = stream.Read(buffer, done, buffer.Length - done);
-                if (n <= 0)
-                {
-                    return false;
-                }
-                done += n;
-            }
-            return true;
+            return stream.ReadAtLeast(buffer, buffer.Length, false) == buffer.Length;
         }
 
         private static void Send(TcpClient client, ushort sub, IExtensible body, ushort main = 255)

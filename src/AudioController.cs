@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Forwards to the inspector-assigned pool; only PlayOneShot filters input, ignoring null or empty
-/// names.
+/// Forwards to the inspector-assigned pool; only PlayOneShot filters input, playing nothing for null
+/// or empty names but still running the callback.
 /// </summary>
 public class AudioController : SingletonMonoBehavior<AudioController>
 {
@@ -44,6 +44,10 @@ public class AudioController : SingletonMonoBehavior<AudioController>
 		if (!string.IsNullOrEmpty(name))
 		{
 			_pool.PlayOneShot(name, callback);
+		}
+		else if (callback != null)
+		{
+			callback();
 		}
 	}
 }

@@ -56,6 +56,11 @@ public class AudioPool : MonoBehaviour
 		var source = Play(name);
 		if(null == source)
 		{
+			// With no clip there is nothing to wait for, so the callback runs at once.
+			if (null != callback)
+			{
+				callback();
+			}
 			return;
 		}
 		source.loop = false;
@@ -96,7 +101,7 @@ public class AudioPool : MonoBehaviour
 	public bool StopSound(string name)
 	{
 		AudioSource source = null;
-		if (_soundSources.TryGetValue(name, out source))
+		if (_soundSources.TryGetValue(name, out source) && null != source)
 		{
 			source.Stop();
 			return true;

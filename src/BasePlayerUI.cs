@@ -330,7 +330,8 @@ public class BasePlayerUI : MonoBehaviour
     protected virtual void TalkAnimation(float duration, System.Action callback)
     {
         // The talk frame fill swings between its current value and 1 every half second until the
-        // sequence below kills it.
+        // sequence below kills it. A talk still running has its tween killed first.
+        _tweenTalk.Kill(false);
         _tweenTalk = DOTween.To(delegate { return _talkFrame.fillAmount; }, delegate (float x) { _talkFrame.fillAmount = x; }, 1.0f, 0.5f).SetLoops(-1, LoopType.Yoyo);
 
         Sequence mySeq = DOTween.Sequence();

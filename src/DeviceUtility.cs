@@ -8,7 +8,13 @@ public class DeviceUtility
     {
         string deviceUid = null;
 
+#if UNITY_IOS && !UNITY_EDITOR
+        deviceUid = CalliOSGetDeviceId();
+#elif UNITY_ANDROID && !UNITY_EDITOR
         deviceUid = CallAndroidGetDeviceId();
+#else
+        deviceUid = SystemInfo.deviceUniqueIdentifier;
+#endif
         
         return deviceUid;
     }
@@ -17,14 +23,22 @@ public class DeviceUtility
     {
         int batteryLevel = 0;
 
+#if UNITY_IOS && !UNITY_EDITOR
+        batteryLevel = CalliOSGetBatteryLevel();
+#else
         batteryLevel = CallAndroidGetBatteryLevel();
+#endif
 
         return batteryLevel;
     }
 
     public static void CopyContent2Clipboard(string content)
     {
+#if UNITY_IOS && !UNITY_EDITOR
+        CalliOSCopy2Clipboard(content);
+#elif UNITY_ANDROID && !UNITY_EDITOR
         CallAndroidCopy2Clipboard(content);
+#endif
     }
 
     public static string GetIPv6Address(string ipv4)

@@ -46,9 +46,8 @@ public class DisbandUI : Dialog
         if(_surplusDissolveTime != float.MaxValue)
         {
             _surplusDissolveTime -= Time.deltaTime;
-            // Casting to uint cuts off the fraction. Once the time goes below zero, the cast of a
-            // negative float is unspecified in C#.
-            _leftTime.text = ((uint)_surplusDissolveTime).ToString();
+            // Casting to uint cuts off the fraction; a time below zero shows 0.
+            _leftTime.text = ((uint)Mathf.Max(_surplusDissolveTime, 0)).ToString();
         }
     }
 

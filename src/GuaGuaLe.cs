@@ -40,7 +40,7 @@ public class GuaGuaLe : MonoBehaviour {
 
     bool isMove;
 
-    int currStep;
+    int currStep = 1;
 
     public Action<bool> OnOpened {
         get {
@@ -95,9 +95,9 @@ public class GuaGuaLe : MonoBehaviour {
 
         start = Vector2.zero;
 
-        // Each stroke restarts step numbering. Step 0 also matches the default of fresh bitMap
-        // entries, so the first segment of a stroke skips any texel never touched since Reset.
-        currStep = 0;
+        // Step numbers keep counting across strokes and start at 1, so no segment shares its number
+        // with an earlier stroke or with the 0 of fresh bitMap entries.
+        currStep++;
     }
 
     void Update()

@@ -19,8 +19,8 @@ public class MailUI : Dialog
     }
 
     /// <summary>
-    /// Shows the mail text. Short text disables scrolling so it cannot be dragged; either way the
-    /// text is offset down by half its height.
+    /// Shows the mail text. Short text disables scrolling so it cannot be dragged, long text enables
+    /// it again; either way the text is offset down by half its height.
     /// </summary>
     public void Open(string content)
     {
@@ -32,6 +32,7 @@ public class MailUI : Dialog
         }
         else
         {
+            _contentText.rectTransform.parent.GetComponent<ScrollRect>().enabled = true;
             _contentText.rectTransform.anchoredPosition3D = -Vector3.up * _contentText.preferredHeight / 2;
         }
         Open();

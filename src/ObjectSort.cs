@@ -19,7 +19,7 @@ public class ObjectSort : MonoBehaviour
         {
             m_SortingLayerName = value;
 
-            var renders = GetComponentsInChildren<Renderer>();
+            var renders = GetComponentsInChildren<Renderer>(true);
             foreach (var r in renders)
                 r.sortingLayerName = m_SortingLayerName;
         }
@@ -37,7 +37,7 @@ public class ObjectSort : MonoBehaviour
         {
             m_SortingOrder = value;
 
-            var renders = GetComponentsInChildren<Renderer>();
+            var renders = GetComponentsInChildren<Renderer>(true);
             foreach (var r in renders)
                 r.sortingOrder = m_SortingOrder;
         }

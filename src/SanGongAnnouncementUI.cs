@@ -83,6 +83,7 @@ public class SanGongAnnouncementUI : UIViewController
         if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape) && _webObj.activeSelf == true)
         {
             _webObj.SetActive(false);
+            _webView.SetVisibility(false);
         }
     }
 
@@ -162,7 +163,10 @@ public class SanGongAnnouncementUI : UIViewController
         if(!_webObj.activeSelf)
         {
             _webObj.SetActive(true);
-            _webView.SetVisibility(true);
+            if (null != _webView)
+            {
+                _webView.SetVisibility(true);
+            }
         }
 
         if (null != _webView)

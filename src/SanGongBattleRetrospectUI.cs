@@ -64,7 +64,7 @@ public class SanGongBattleRetrospectUI : UIViewController
         _roomIdText.text = "房间号：" + _room.RoomId.ToString();
         // An out-of-range index, including a negative one, falls through and shows "0/0" without
         // moving the index.
-        if (_roundResults.Count > 0 && _currentRound < _roundResults.Count)
+        if (_roundResults.Count > 0 && _currentRound >= 0 && _currentRound < _roundResults.Count)
         {
             _roundText.text = (_currentRound + 1).ToString() + "/" + _roundResults.Count;
 

@@ -765,11 +765,17 @@ public class SanGongBattleUI : UIViewController
             {
                 if (push.currentRoomStatus == SanGongGame.SanGongGameStatus.SanGongPlaying)
                 {
-                    // All seats are ended and then begun again, so every player starts the
-                    // open-card phase with a fresh turn state while the clock runs from the
-                    // server's remaining time.
+                    // All seats are ended, then every seated non-banker begins again, so each
+                    // player starts the open-card phase with a fresh turn state while the clock
+                    // runs from the server's remaining time.
                     SetAllTurnEnd();
-					SetAllTurnBegin();
+					foreach (SanGongPlayerUI playerUi in _playersUI)
+					{
+						if (playerUi.ChairId != 65535u && playerUi.ChairId != room.BankerChairId)
+						{
+							playerUi.TurnBegin();
+						}
+					}
                     _clockUI.ClockStart(push.sangongOpenCardSurplusTime);
                 }
             }
@@ -1043,8 +1049,8 @@ public class SanGongBattleUI : UIViewController
     {
 		for(int i = 0; i < results.Length; i++) {
 			// In the fish mode every pair of players with different hand types trades chips, at
-			// the smaller of their two bets. Chips fly from j to i, staggered by 0.5 s for each i.
-			// Equal hand types exchange nothing.
+			// the smaller of their two bets. Chips fly from the lower hand type to the higher,
+			// staggered by 0.5 s for each i. Equal hand types exchange nothing.
 			if(SanGongConfig.SanGongGameType == SanGongGame.enGameType.MUSHI_TYPE && SanGongConfig.MuShiPlayingMethod == SanGongGame.enPlayingMethod.MUSHI_FISH)
 			{
 				// 两两对比
@@ -1052,8 +1058,9 @@ public class SanGongBattleUI : UIViewController
 				{
 					if(results[i].muShiRulePair.ruleType != results[j].muShiRulePair.ruleType)
 					{
-						SanGongPlayerUI myPlayerUi = GetPlayerByChardId(results[i].playerChairID);
-						SanGongPlayerUI playerUi = GetPlayerByChardId(results[j].playerChairID);
+						bool iWins = results[i].muShiRulePair.ruleType > results[j].muShiRulePair.ruleType;
+						SanGongPlayerUI myPlayerUi = GetPlayerByChardId(iWins ? results[i].playerChairID : results[j].playerChairID);
+						SanGongPlayerUI playerUi = GetPlayerByChardId(iWins ? results[j].playerChairID : results[i].playerChairID);
 						SanGongGame.enAddScoreNumber addscore = SanGongGame.enAddScoreNumber.SCORE_0;
 						// 获取最小的加分
 						if(results[i].addScore > results[j].addScore)
@@ -1524,11 +1531,13 @@ public class SanGongBattleUI : UIViewController
 		{
 			// 清空卡牌
             SanGongRoomModel room = SingletonMonoBehavior<SanGongModelManager>.Instance.SanGongRoomModel;
-			// The first GetPlayerCount slots are cleared. This assumes that many seat slots exist,
-			// whichever seats the players use.
-			for(int i = 0; i < room.GetPlayerCount(); i++)
+			// Every slot with a player is cleared, whichever seats the players use.
+			for(int i = 0; i < _playersUI.Length; i++)
 			{
-				_playersUI[i].OnRoundOver();
+				if(_playersUI[i].ChairId != 65535u)
+				{
+					_playersUI[i].OnRoundOver();
+				}
 			}
 
 			// 发送准备
@@ -1699,8 +1708,7 @@ public class SanGongBattleUI : UIViewController
 		if(SanGongConfig.SanGongGameType == SanGongGame.enGameType.MUSHI_TYPE)
 		{
 			title = string.Format("{0}【{1}】","JQK木虱",_roomIdText.text);
-			// The share text adds ",4鬼" only in four-ghost mode. The multiplier comes from the
-			// SanGong setting even for MuShi.
+			// The share text adds ",4鬼" only in four-ghost mode.
 			playerMethod = SanGongConfig.GetPlayingMethodName(SanGongConfig.MuShiPlayingMethod) + (SanGongConfig.MuShiGhost != SanGongGame.enMuShiGhost.FOUR_GHOST ? string.Empty : ",4鬼");
 		}
 		else
@@ -1709,7 +1717,7 @@ public class SanGongBattleUI : UIViewController
 			playerMethod = SanGongConfig.GetPlayingMethodName(SanGongConfig.SanGongPlayingMethod);
 		}
 
-		string times = string.Format("{0} {1}", playerMethod, SanGongConfig.GetSanGongTimesName(SanGongConfig.SanGongMultiple));
+		string times = string.Format("{0} {1}", playerMethod, SanGongConfig.GetSanGongTimesName(SanGongConfig.SanGongGameType == SanGongGame.enGameType.MUSHI_TYPE ? SanGongConfig.MuShiMultiple : SanGongConfig.SanGongMultiple));
 		string desc = string.Format("[玩法：{0}]，{1}局，已有{2}人在等你",times,GlobalSetting.maxRound,room.GetPlayerCount());
 
 		shareSDK.ShareToWeixinMessage (title, desc, "http://share.example/");
@@ -1768,6 +1776,7 @@ public class SanGongBattleUI : UIViewController
 	{
 		// 停止上传
 		_talkUI.Close();
+		_imSdk.RecordStop(null);
 	}
 
 	// 语音播放时间到事件

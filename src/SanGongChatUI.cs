@@ -91,6 +91,7 @@ public class SanGongChatCellVoice : SanGongChatCellBase
     private float _second;
 
     private DG.Tweening.Tweener _tweenIcon;
+    private DG.Tweening.Sequence _sequence;
 
     public string Url
     {
@@ -142,8 +143,8 @@ public class SanGongChatCellVoice : SanGongChatCellBase
         if(_tweenIcon == null)
         {
             _tweenIcon = DG.Tweening.DOTween.To(() => { return _iconImage.fillAmount; }, (x) => { _iconImage.fillAmount = x; }, 0, 0.5f).SetLoops(-1, DG.Tweening.LoopType.Yoyo);
-            var sequence = DG.Tweening.DOTween.Sequence();
-            sequence.AppendInterval(_second).AppendCallback(() =>
+            _sequence = DG.Tweening.DOTween.Sequence();
+            _sequence.AppendInterval(_second).AppendCallback(() =>
             {
                 _tweenIcon.Pause();
                 _iconImage.fillAmount = 1;
@@ -154,14 +155,23 @@ public class SanGongChatCellVoice : SanGongChatCellBase
         {
             _isOver = false;
             _tweenIcon.Restart(true);
-            var sequence = DG.Tweening.DOTween.Sequence();
-            sequence.AppendInterval(_second).AppendCallback(() =>
+            _sequence = DG.Tweening.DOTween.Sequence();
+            _sequence.AppendInterval(_second).AppendCallback(() =>
             {
                 _tweenIcon.Pause();
                 _iconImage.fillAmount = 1;
                 _isOver = true;
             });
         }
+    }
+
+    /// <summary>
+    /// A cleared bubble stops its looping fill and the pending end callback with it.
+    /// </summary>
+    void OnDestroy()
+    {
+        _tweenIcon.Kill();
+        _sequence.Kill();
     }
 }
 

@@ -79,6 +79,8 @@ public class SanGongClockUI : UIViewController
         // Zero is ignored and leaves the clock in its current state.
         if (second > 0)
         {
+            // A running countdown is reset first, so the new one gets its own warning.
+            Reset();
             _allTime = second;
             _startTime = TimeUtility.GetCurrentTimestamp();
             gameObject.SetActive(true);

@@ -164,7 +164,7 @@ public static class SanGongConfig
         {SanGongGame.PbMuShiRuleType.Point8,new string[]{ "A008.badian"} },
         {SanGongGame.PbMuShiRuleType.Point9,new string[]{ "A009.jiudian"} },
         {SanGongGame.PbMuShiRuleType.ShunZi,new string[]{ "A015.shunzi"} },
-        {SanGongGame.PbMuShiRuleType.SanTiao,new string[]{ "A016.santiao.mp3"} },
+        {SanGongGame.PbMuShiRuleType.SanTiao,new string[]{ "A016.santiao"} },
         {SanGongGame.PbMuShiRuleType.TongHuaShun,new string[]{ "A017.tonghuashun"} },
         {SanGongGame.PbMuShiRuleType.TianGong8,new string[]{ "A018.tiangongba"} },
         {SanGongGame.PbMuShiRuleType.TianGong9,new string[]{ "A019.tiangongjiu"} },

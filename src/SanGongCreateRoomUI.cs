@@ -218,9 +218,10 @@ public class SanGongCreateRoomUI : Dialog
         SanGongConfig.MuShiMultiple = _muShiMultiples[LoadPrefs("MuShiMultiple")];
         OnMuShiMultipleToggleChanged(LoadPrefs("MuShiMultiple"));
 
-        // Any stored value other than 1 maps to index 0, the two-ghost entry. The toggle's own
-        // isOn state is not restored here.
+        // Any stored value other than 1 maps to index 0, the two-ghost entry. The toggle shows the
+        // same choice.
         SanGongConfig.MuShiGhost = _muShiKingNums[PlayerPrefs.GetInt("MuShiKingNum") == 1 ? 1 : 0];
+        _muShiGhostToggle.isOn = PlayerPrefs.GetInt("MuShiKingNum") == 1;
     }
 
     /// <summary>

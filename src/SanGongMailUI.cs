@@ -53,7 +53,7 @@ public class SanGongMailUI : UIViewController
         {
             for (int i = 0; i < _mailCells.Length; ++i)
             {
-                GameObject.Destroy(_mailCells[i]);
+                GameObject.Destroy(_mailCells[i].gameObject);
             }
         }
         if(_mailItems != null)

@@ -41,6 +41,8 @@ public class SanGongPlayerUI : BasePlayerUI
 
     private Vector3 _addScoreOriginPosition = Vector3.zero;
 
+    private Coroutine _hideScoreCoroutine;
+
     private bool _isOpen;
 
     /// <summary>
@@ -410,9 +412,12 @@ public class SanGongPlayerUI : BasePlayerUI
         this._resultText.gameObject.SetActive(true);
         this._resultText.transform.localPosition = _resultOriginPosition;
         this._resultText.transform.DOLocalMoveY(_resultOriginPosition.y + 90, 1f);
-        // Each call starts its own hide coroutine, so a second score within 2s can be hidden early
-        // by the first timer.
-        this.StartCoroutine(this.HideScoreDelay());
+        // A new score stops the previous hide timer, so it stays its own 2s.
+        if (_hideScoreCoroutine != null)
+        {
+            this.StopCoroutine(_hideScoreCoroutine);
+        }
+        _hideScoreCoroutine = this.StartCoroutine(this.HideScoreDelay());
     }
 
     private IEnumerator HideScoreDelay()

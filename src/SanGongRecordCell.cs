@@ -49,10 +49,10 @@ public class SanGongRecordCell : MonoBehaviour
         month = dt.Month.ToString();
         day = dt.Day.ToString();
         hour = dt.Hour.ToString();
-        minu = dt.Minute.ToString();
+        minu = dt.Minute.ToString("00");
 
         _titleLbl.text = title;
-        // Minutes are not zero-padded, so 9:05 shows as "9:5".
+        // Minutes are zero-padded, so 9:05 shows as "9:05".
         _timeLbl.text = hour + ":" + minu;
         _timeLblMonth.text = month + "月";
         _timeLblDay.text = day;

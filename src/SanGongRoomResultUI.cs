@@ -70,7 +70,7 @@ public class SanGongRoomResultUI : Dialog
 
     private void ShareImageToWeixinMessage(byte[] bytes)
     {
-        IShareSDK ishare = new AndroidShareSDK();
+        IShareSDK ishare = ShareSDKHelper.CreateShareSDK();
         ishare.ShareImageToWeixinMessage(bytes);
         _shareBtn.SetEnable(true);
     }

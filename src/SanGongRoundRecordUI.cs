@@ -25,8 +25,7 @@ public class SanGongRoundRecordUI : Dialog
     }
 
     /// <summary>
-    /// A null record destroys the old rows but keeps the old array, so a later call would destroy
-    /// those objects again.
+    /// A null record destroys the old rows and leaves the list empty.
     /// </summary>
     public void UpdateData(RoomGameRecord record)
     {
@@ -37,6 +36,7 @@ public class SanGongRoundRecordUI : Dialog
             {
                 Destroy(_recordCells[i].gameObject);
             }
+            _recordCells = null;
         }
         if (_roomGameRecord != null)
         {

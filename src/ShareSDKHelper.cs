@@ -10,6 +10,8 @@ public static class ShareSDKHelper
 		IShareSDK sdk = new AndroidShareSDK();
 #elif UNITY_IOS
         IShareSDK sdk = new iOSShareSDK();
+#else
+        IShareSDK sdk = new PCShareSDK();
 #endif
 
         return sdk;

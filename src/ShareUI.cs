@@ -8,8 +8,7 @@ public class ShareUI : Dialog
     // Use this for initialization
     void Awake ()
     {
-        // The Android share implementation is always used, whatever the platform.
-        shareSDK = new AndroidShareSDK();
+        shareSDK = ShareSDKHelper.CreateShareSDK();
     }
 
     public void OnButtonWeChat()

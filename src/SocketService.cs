@@ -41,15 +41,16 @@ public class SocketService : SingletonMonoBehavior<SocketService>
         RunActioniInUnityLoop();
 
         //检测心跳
+        // The client is closed but kept, so its Closed event still reaches the caller's callback.
         if (_lastPlatformBeatTime != 0 && TimeUtility.GetCurrentTimestamp() - _lastPlatformBeatTime > HEART_INTERVAL)
         {
-            Disconnect();
+            _platformClient.Close();
             _lastPlatformBeatTime = 0;
         }
 
         if (_lastGameBeatTime != 0 && TimeUtility.GetCurrentTimestamp() - _lastGameBeatTime > HEART_INTERVAL)
         {
-            DisconnectGame();
+            _gameClient.Close();
             _lastGameBeatTime = 0;
         }
     }
@@ -171,6 +172,7 @@ public class SocketService : SingletonMonoBehavior<SocketService>
 
     public void Connect(string ip, int port, Action connected, Action closed, Action error)
     {
+        Disconnect();
         _platformClient = new EasyClient();
         _platformClient.Initialize(new OneFixedHeaderReceiveFilter(), OnLoginServerReceiveHandler);
 
@@ -234,6 +236,7 @@ public class SocketService : SingletonMonoBehavior<SocketService>
         }
 
         _platformClient = null;
+        _lastPlatformBeatTime = 0;
     }
 
     public void SendMessageToLoginServer(ushort cmd, ProtoBuf.IExtensible body = null)
@@ -258,6 +261,7 @@ public class SocketService : SingletonMonoBehavior<SocketService>
 
     public void ConnectToGameServer(string ip, int port, Action connected, Action closed, Action error)
     {
+        DisconnectGame();
         _gameClient = new EasyClient();
         _gameClient.Initialize(new OneFixedHeaderReceiveFilter(), OnGameServerReceiveHandler);
 
@@ -321,6 +325,7 @@ public class SocketService : SingletonMonoBehavior<SocketService>
         }
 
         _gameClient = null;
+        _lastGameBeatTime = 0;
     }
 
     public void SendMessageToGameServer(ushort cmd, ProtoBuf.IExtensible body = null)

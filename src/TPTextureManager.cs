@@ -61,15 +61,15 @@ public class TPTextureManager
     }
 
     /// <summary>
-    /// Loads at most one atlas per call and does nothing once every entry has been loaded. Calling
-    /// it after the same path was already cached by LoadAtlasSprite makes Dictionary.Add throw.
+    /// Loads at most one atlas per call and does nothing once every entry has been loaded. An atlas
+    /// already cached by LoadAtlasSprite is loaded again and replaces the cached entry.
     /// </summary>
     public void PreLoadAtlas()
     {
         if (preLoadIndex < _preLoadAtlases.Length)
         {
             Sprite[] sprites = LoadAllSprite(_preLoadAtlases[preLoadIndex]);
-            m_pAtlasDic.Add(_preLoadAtlases[preLoadIndex], sprites);
+            m_pAtlasDic[_preLoadAtlases[preLoadIndex]] = sprites;
             preLoadIndex++;
         }
     }

@@ -60,15 +60,15 @@ public class TalkUI : Dialog
 
     public override void Close()
     {
-        // Guards against a second Close, which would restore music twice and pause a tween that is
-        // already paused.
+        // Guards against a second Close, which would restore music twice and kill a tween that is
+        // already killed.
         if (!_isTalking)
         {
             return;
         }
 
         _isTalking = false;
-        _tweener.Pause();
+        _tweener.Kill();
         SingletonMonoBehavior<AudioController>.Instance.OnMusicVolumeChanged();
         base.Close();
     }

@@ -48,9 +48,7 @@ public class ToastUI : MonoBehaviour
                 .SetUpdate(true);
             var showBg = _toastBg.DOFade(1, 1f).SetAs(easeInSet);
             var showTxt = _toastMsg.DOFade(1, 1f).SetAs(easeInSet);
-            // The background fades back to alpha 1 here, not 0, so it stays opaque when the toast
-            // hides.
-            var hideBg = _toastBg.DOFade(1, 1f).SetAs(easeOutSet);
+            var hideBg = _toastBg.DOFade(0, 1f).SetAs(easeOutSet);
             var hideTxt = _toastMsg.DOFade(0, 1f).SetAs(easeOutSet);
             _sequence = DOTween.Sequence();
             // Keeping the sequence alive with auto-kill off lets later toasts call Restart instead

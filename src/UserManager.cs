@@ -256,6 +256,7 @@ public class UserManager : SingletonMonoBehavior<UserManager>
 
     private void OnSSConnected()
     {
+        _isPlatformReconnect = false;
         UIController.Instance.HideWaiting();
         SendGetGameVersionInfo();
     }
@@ -532,6 +533,7 @@ public class UserManager : SingletonMonoBehavior<UserManager>
     /// </summary>
     private void OnGameSSConnected()
     {
+        _isGameReconnect = false;
         UIController.Instance.HideWaiting();
         SendGameServerVerifyUser(_loginSession);
     }

@@ -25,9 +25,9 @@ public class YVIMSDK : IIMSDK
         accountLoginCallBack = cb1;
 
         // Doubled braces stay literal in string.Format. For example, nick "Ann" and id "7" give
-        // {"nickname":"Ann","uid":"7"}.
+        // {"nickname":"Ann","uid":"7"}. Backslashes and quotes in the nick are escaped for JSON.
         string user = "{{\"nickname\":\"{0}\",\"uid\":\"{1}\"}}";
-        string extend = string.Format(user, nick, userId);
+        string extend = string.Format(user, nick.Replace("\\", "\\\\").Replace("\"", "\\\""), userId);
 
         MonoSingleton<YunVaImSDK>.instance.YunVaOnLogin(extend, "1", new string[1] { "0x001" }, 0, (ImThirdLoginResp thirdLogin) =>
         {

@@ -27,9 +27,9 @@ namespace UnityEngine
             return _gameObject.GetComponent<T>();
         }
 
-        public T[] GetComponentsInChildren<T>()
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
-            return _gameObject.GetComponentsInChildren<T>();
+            return _gameObject.GetComponentsInChildren<T>(includeInactive);
         }
     }
 

@@ -122,6 +122,12 @@ namespace UnityEngine
             }
         }
 
+        internal static void Cancel(Coroutine co)
+        {
+            co._done = true;
+            _running.Remove(co);
+        }
+
         internal static void Stop(MonoBehaviour owner)
         {
             foreach (Coroutine co in _running.ToArray())

@@ -98,17 +98,17 @@ namespace UnityEngine
             return list.ToArray();
         }
 
-        // Component.GetComponentsInChildren: the active objects only.
-        internal T[] GetComponentsInChildren<T>()
+        // Component.GetComponentsInChildren: the active objects only, unless includeInactive.
+        internal T[] GetComponentsInChildren<T>(bool includeInactive)
         {
             List<T> list = new List<T>();
-            CollectInChildren(list);
+            CollectInChildren(list, includeInactive);
             return list.ToArray();
         }
 
-        private void CollectInChildren<T>(List<T> list)
+        private void CollectInChildren<T>(List<T> list, bool includeInactive)
         {
-            if (!activeInHierarchy)
+            if (!includeInactive && !activeInHierarchy)
             {
                 return;
             }
@@ -121,7 +121,7 @@ namespace UnityEngine
             }
             for (int i = 0; i < _transform.childCount; i++)
             {
-                _transform.GetChild(i).gameObject.CollectInChildren(list);
+                _transform.GetChild(i).gameObject.CollectInChildren(list, includeInactive);
             }
         }
 

@@ -257,5 +257,10 @@ namespace UnityEngine
         {
             return value < min ? min : value > max ? max : value;
         }
+
+        public static float Max(float a, float b)
+        {
+            return a > b ? a : b;
+        }
     }
 }

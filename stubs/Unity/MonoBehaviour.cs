@@ -20,6 +20,11 @@ namespace UnityEngine
             return Scheduler.Start(this, routine);
         }
 
+        public void StopCoroutine(Coroutine routine)
+        {
+            Scheduler.Cancel(routine);
+        }
+
         public void Invoke(string methodName, float time)
         {
             Invoker.Add(this, methodName, time, 0);

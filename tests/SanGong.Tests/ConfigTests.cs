@@ -28,6 +28,8 @@ namespace SanGong.Tests
                 // A draw is a draw whatever the hand.
                 Assert.Equal("补牌", SanGongConfig.GetMuShiOperatorName(enMuShiOperator.BU_PAI, PbMuShiRuleType.WuDi, true));
                 Assert.Equal("sangong/jieyang/A022.bupai", SanGongConfig.GetMuShiOperatorSound(enMuShiOperator.BU_PAI, PbMuShiRuleType.WuDi, true));
+                // The hand's own voice line, SanTiao's as every other, is a resource path without extension.
+                Assert.Equal("sangong/jieyang/A016.santiao", SanGongConfig.GetMuShiRuleSoundName(PbMuShiRuleType.SanTiao));
             }
             finally
             {

@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using VelbeRo.Protobuf;
 using Xunit;
 
@@ -36,6 +38,37 @@ namespace SanGong.Tests.Jobs
             Play.Until(() => Play.Text("_roomIdText") == "房间号：" + room, "the table after the restart");
             Play.Until(() => Play.Seat(wire.Name) != null, "the other player's seat after the restart");
             wire.Next<PlayerStatusResponse>(PlatformCmd.CMD_PLAYER_STATUS_PUSH, m => m.currentStatus == PlayerStatus.Online);
+        }
+
+        /// <summary>
+        /// J31 and J32: a heartbeat that stops coming drops the link as a lost one does: the lobby connects to the
+        /// login server again, and at the table the game link comes back and rejoins.
+        /// </summary>
+        [Fact]
+        public void ReconnectsWhenTheHeartbeatStops()
+        {
+            using var wire = Wire.Login();
+            Play.Login();
+            LastBeatLongAgo("_lastPlatformBeatTime");
+            Play.Until(() => !SocketService.Instance.IsPlatformServerConnected(), "the login link dropped");
+            Play.Until(() => Regex.Matches(Play.Log(), "\\[DataEye\\] login ").Count == 2, "the login again");
+
+            uint room = Play.CreateRoom();
+            wire.Join(room);
+            Play.Until(() => Play.Seat(wire.Name) != null, "the other player's seat");
+            LastBeatLongAgo("_lastGameBeatTime");
+            wire.Next<PlayerStatusResponse>(PlatformCmd.CMD_PLAYER_STATUS_PUSH, m => m.currentStatus == PlayerStatus.Offline);
+            wire.Next<PlayerStatusResponse>(PlatformCmd.CMD_PLAYER_STATUS_PUSH, m => m.currentStatus == PlayerStatus.Online);
+            Play.Until(() => Play.Text("_roomIdText") == "房间号：" + room && !Play.Visible("_waitingUI"), "the table again");
+        }
+
+        /// <summary>
+        /// The last heartbeat on that link came longer ago than the game waits for the next (20 s).
+        /// </summary>
+        private static void LastBeatLongAgo(string field)
+        {
+            typeof(SocketService).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(SocketService.Instance, TimeUtility.GetCurrentTimestamp() - 30);
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using System.Linq;
+using VelbeRo.Protobuf;
 using Xunit;
 
 namespace SanGong.Tests.Jobs
@@ -8,8 +10,8 @@ namespace SanGong.Tests.Jobs
     public class LobbyTests
     {
         /// <summary>
-        /// J26 the mail list, J27 the announcements: the picture loaded, its page opened in the web view and
-        /// closed again.
+        /// J26 the mail list, rebuilt by a second reply; J27 the announcements: the picture loaded, its page
+        /// opened in the web view and closed again, by its button and by the Back key.
         /// </summary>
         [Fact]
         public void ShowsMailAndAnnouncements()
@@ -19,6 +21,12 @@ namespace SanGong.Tests.Jobs
             Play.Until(() => Play.Visible("_mailController/*_templateCell(Clone)"), "the mail");
             Assert.Equal("欢迎", Play.Text("_mailController/*_templateCell(Clone)/*_titleLbl"));
             Assert.StartsWith("欢迎来到三公", Play.Text("_mailController/*_templateCell(Clone)/*_contentLbl"));
+            var reply = new MailGetResponse();
+            reply.mailItem.Add(new MailItem { mailId = 2, title = "通知", content = "维护", sendTime = "2026-12-14 09:05" });
+            UnityEngine.Object.FindObjectOfType<SanGongMailUI>().OnPlatfromSocketData(821, reply);
+            Play.Frame();
+            Assert.Single(Play.Screen().Split('\n'), l => l.EndsWith("_mailController/_contentObj/_templateCell(Clone)/_titleLbl text=\"通知\""));
+            Assert.DoesNotContain("欢迎", Play.Screen());
 
             Play.Click("SanGongTabController.OnAnnouncementClick");
             Play.Until(() => Play.Sprite("_announcementController/*_templateCell(Clone)/*_image") != null, "the announcement's picture");
@@ -27,6 +35,13 @@ namespace SanGong.Tests.Jobs
             Assert.Contains("[WebView] load http://127.0.0.1:7700/announcement/1.html", Play.Log());
             Play.Click("SanGongAnnouncementUI.OnWebViewCloseClick");
             Play.AssertHidden("_announcementController/*_webObj");
+
+            Play.Click("SanGongAnnouncementCell.OnSelectedClick");
+            int before = Play.Log().Length;
+            Play.Key("Escape");
+            Play.AssertHidden("_announcementController/*_webObj");
+            Assert.Contains("[WebView] visible False", Play.Log().Substring(before));
+            Play.Click("AlertUI.OnButtonCancelClick");
         }
 
         /// <summary>

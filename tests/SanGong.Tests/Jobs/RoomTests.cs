@@ -19,7 +19,8 @@ namespace SanGong.Tests.Jobs
 
         /// <summary>
         /// J6 lobby with the diamond features, J7 game-server login on the first create, J8 create: the dialog's
-        /// cost and choices, the battle screen, the charge (680) on the lobby, the choices kept for next time.
+        /// cost and choices, the battle screen, the charge (680) on the lobby, the choices kept for next time, the
+        /// saved four-ghost choice among them.
         /// </summary>
         [Fact]
         public void CreatesARoomAndPaysForIt()
@@ -54,9 +55,13 @@ namespace SanGong.Tests.Jobs
             Play.Click("SanGongBattleUI.OnButtonBackClick");
             Play.Until(() => Play.Visible("_homeController"), "the lobby");
             Assert.Equal("46", Play.Text("_homeController/*_diamondText"));
+            UnityEngine.PlayerPrefs.SetInt("MuShiKingNum", 1);
             Play.Click("SanGongHomeUI.OnCreateRoomClick");
             Play.Until(() => Play.Visible("_sanGongCreateRoomUI"), "the create-room dialog again");
             Assert.Equal("x4", Play.Text("_sanGongCreateRoomUI/*_diamondText"));
+            Assert.Equal(enMuShiGhost.FOUR_GHOST, SanGongConfig.MuShiGhost);
+            Play.Click("SanGongCreateRoomUI.OnGameTypeChanged 1");
+            Assert.EndsWith(" on", Play.Line("_sanGongCreateRoomUI/*_muShiGhostToggle").TrimEnd());
         }
 
         /// <summary>

@@ -76,7 +76,8 @@ namespace SanGong.Tests.Jobs
 
         /// <summary>
         /// J13: a MuShi ×3 round joined as a player (the host banks): the bet and the two cards with their name,
-        /// the local turn with its buttons, draw (or open), the host's hand and the round result.
+        /// the local turn with its buttons, draw (or open), the host's hand and the round result; ready clears
+        /// the host's seat, which lies past the player count.
         /// </summary>
         [Fact]
         public void PlaysAMuShiRound()
@@ -120,11 +121,14 @@ namespace SanGong.Tests.Jobs
             Play.Until(() => Play.Text(hostSeat + "*_ruleText") == hostHand, "the host's hand " + hostHand);
             host.Next<SanGongBattleRoundOverResponse>(SanGongGameCmd.CMD_BATTLE_ROUND_OVER_PUSH);
             Play.Until(() => Play.Visible("_roundResultUI"), "the round result");
+            Play.AssertVisible(hostSeat + "*_bankerImage");
+            Play.Click("SanGongBattleRoundResultUI.OnReadyClick");
+            Play.AssertHidden(hostSeat + "*_bankerImage");
         }
 
         /// <summary>
-        /// J14 the room result after the tenth round, J15 the retrospect paging through the rounds, J25 the
-        /// finished room in the records, its rounds and a round's detail.
+        /// J14 the room result after the tenth round, J15 the retrospect, looked at before any round and paging
+        /// through the rounds, J25 the finished room in the records, its rounds and a round's detail.
         /// </summary>
         [Fact]
         public void FinishesTheRoomAndKeepsItsRecord()
@@ -134,6 +138,10 @@ namespace SanGong.Tests.Jobs
             using var wire = Wire.Login();
             wire.Join(room);
             Play.Until(() => Play.Seat(wire.Name) != null, "the other player's seat");
+            Play.Click("SanGongBattleUI.OnTongJiClick");
+            Play.Click("SanGongBattleRetrospectUI.OnLastClick");
+            Assert.Equal("0/0", Play.Text("_retrospectUI/*_roundText"));
+            Play.Click("SanGongBattleRetrospectUI.OnCloseClick");
             Play.Click("SanGongBattleUI.OnButtonStart");
             SanGongBattleRoundOverResponse over = null;
             for (int round = 1; round <= 10; round++)

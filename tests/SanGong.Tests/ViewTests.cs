@@ -7,7 +7,8 @@ using Xunit;
 namespace SanGong.Tests
 {
     /// <summary>
-    /// The rules the views rest on: the atlas cache, the sorting pushed onto renderers, and the toast's fade.
+    /// The rules the views rest on: the atlas cache, the sorting pushed onto renderers, the toast's fade and the
+    /// voice bubble's animation.
     /// </summary>
     public class ViewTests : IDisposable
     {
@@ -74,6 +75,33 @@ namespace SanGong.Tests
             }
             Assert.Equal(0, background.color.a);
             Assert.Equal(0, message.color.a);
+        }
+
+        /// <summary>
+        /// A voice bubble cleared from the chat while it plays leaves its icon alone.
+        /// </summary>
+        [Fact]
+        public void ClearedVoiceBubbleStopsItsAnimation()
+        {
+            var cell = new GameObject("_voiceCell").AddComponent<SanGongChatCellVoice>();
+            var icon = new GameObject("_iconImage").AddComponent<Image>();
+            icon.transform.SetParent(cell.transform);
+            typeof(SanGongChatCellBase).GetField("_frameImage", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(cell, new GameObject("_frameImage").AddComponent<Image>());
+            typeof(SanGongChatCellVoice).GetField("_timeText", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(cell, new GameObject("_timeText").AddComponent<Text>());
+            typeof(SanGongChatCellVoice).GetField("_iconImage", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(cell, icon);
+            cell.UpdateData(true, "http://127.0.0.1:7700/voice/1.amr", 3);
+            cell.PlayAnimation();
+            EngineDriver.RunFrame(0.2f);
+            UnityEngine.Object.Destroy(cell.gameObject);
+            EngineDriver.RunFrame(0.05f);
+            float fill = icon.fillAmount;
+            for (int i = 0; i < 60; i++)
+            {
+                EngineDriver.RunFrame(0.05f);
+            }
+            Assert.Equal(fill, icon.fillAmount);
         }
     }
 }

@@ -485,10 +485,13 @@ public class SanGongBattleUI : UIViewController
 	}
 
 	// 三公所有的玩家座位开始 
-	void SetAllTurnBegin()
+	// The banker takes no open-card turn, and empty slots none.
+	void SetAllTurnBegin(uint bankerChairId)
 	{
 		foreach (SanGongPlayerUI playerUi in _playersUI) {
-			playerUi.TurnBegin ();
+			if (playerUi.ChairId != 65535u && playerUi.ChairId != bankerChairId) {
+				playerUi.TurnBegin ();
+			}
 		}
 	}
 
@@ -769,13 +772,7 @@ public class SanGongBattleUI : UIViewController
                     // player starts the open-card phase with a fresh turn state while the clock
                     // runs from the server's remaining time.
                     SetAllTurnEnd();
-					foreach (SanGongPlayerUI playerUi in _playersUI)
-					{
-						if (playerUi.ChairId != 65535u && playerUi.ChairId != room.BankerChairId)
-						{
-							playerUi.TurnBegin();
-						}
-					}
+					SetAllTurnBegin(room.BankerChairId);
                     _clockUI.ClockStart(push.sangongOpenCardSurplusTime);
                 }
             }
@@ -1530,7 +1527,6 @@ public class SanGongBattleUI : UIViewController
 		else
 		{
 			// 清空卡牌
-            SanGongRoomModel room = SingletonMonoBehavior<SanGongModelManager>.Instance.SanGongRoomModel;
 			// Every slot with a player is cleared, whichever seats the players use.
 			for(int i = 0; i < _playersUI.Length; i++)
 			{

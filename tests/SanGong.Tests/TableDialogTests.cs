@@ -1,10 +1,10 @@
 using System;
-using System.Reflection;
 using Model;
 using UnityEngine;
 using UnityEngine.UI;
 using VelbeRo.Protobuf;
 using Xunit;
+using static SanGong.Tests.Parts;
 
 namespace SanGong.Tests
 {
@@ -22,31 +22,6 @@ namespace SanGong.Tests
         public void Dispose()
         {
             EngineDriver.Reset();
-        }
-
-        /// <summary>
-        /// The component on a new object, its serialized GameObject and component fields given blank objects.
-        /// </summary>
-        private static T Build<T>() where T : Component
-        {
-            T c = new GameObject(typeof(T).Name).AddComponent<T>();
-            foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-            {
-                if (f.FieldType == typeof(GameObject))
-                {
-                    f.SetValue(c, new GameObject(f.Name));
-                }
-                else if (typeof(Component).IsAssignableFrom(f.FieldType) && f.IsDefined(typeof(SerializeField)))
-                {
-                    f.SetValue(c, new GameObject(f.Name).AddComponent(f.FieldType));
-                }
-            }
-            return c;
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
         /// <summary>

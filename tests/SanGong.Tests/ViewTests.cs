@@ -1,8 +1,8 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static SanGong.Tests.Parts;
 
 namespace SanGong.Tests
 {
@@ -60,11 +60,9 @@ namespace SanGong.Tests
         [Fact]
         public void ToastFadesOutWithItsBackground()
         {
-            var toast = new GameObject("_topToastUI").AddComponent<ToastUI>();
-            var background = new GameObject("_toastBg").AddComponent<Image>();
-            var message = new GameObject("_toastMsg").AddComponent<Text>();
-            typeof(ToastUI).GetField("_toastBg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(toast, background);
-            typeof(ToastUI).GetField("_toastMsg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(toast, message);
+            var toast = Build<ToastUI>();
+            var background = Field<Image>(toast, "_toastBg");
+            var message = Field<Text>(toast, "_toastMsg");
             toast.ShowToast("玩家离开了房间");
             EngineDriver.RunFrame(2.5f);
             Assert.Equal(1, background.color.a);
@@ -83,14 +81,8 @@ namespace SanGong.Tests
         [Fact]
         public void ClearedVoiceBubbleStopsItsAnimation()
         {
-            var cell = new GameObject("_voiceCell").AddComponent<SanGongChatCellVoice>();
-            var icon = new GameObject("_iconImage").AddComponent<Image>();
-            icon.transform.SetParent(cell.transform);
-            typeof(SanGongChatCellBase).GetField("_frameImage", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(cell, new GameObject("_frameImage").AddComponent<Image>());
-            typeof(SanGongChatCellVoice).GetField("_timeText", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(cell, new GameObject("_timeText").AddComponent<Text>());
-            typeof(SanGongChatCellVoice).GetField("_iconImage", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(cell, icon);
+            var cell = Build<SanGongChatCellVoice>();
+            var icon = Field<Image>(cell, "_iconImage");
             cell.UpdateData(true, "http://127.0.0.1:7700/voice/1.amr", 3);
             cell.PlayAnimation();
             EngineDriver.RunFrame(0.2f);

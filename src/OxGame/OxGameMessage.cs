@@ -66,12 +66,11 @@ namespace OxGame
 			get { return _banker != null; }
 			set 
 			{
-                bool b = value;
 				// This acts only when the requested state differs from the current one. Setting
 				// true on an absent field stores the getter's fallback of 0, so 0 is then sent.
 				// Setting false drops any stored value. Repeating the current state changes
 				// nothing.
-				if ( b == (_banker == null)) { _banker = value ? this.banker : (uint?)null;}  
+				if ( value == (_banker == null)) { _banker = value ? this.banker : (uint?)null;}  
 			}
 		}
 		/// <summary>
@@ -125,9 +124,8 @@ namespace OxGame
 			get { return _sponsorId != null; }
 			set 
 			{
-                bool b = value;
 				// Same rule as bankerSpecified: true on an absent id stores 0, which is then sent.
-				if ( b == (_sponsorId == null)) { _sponsorId = value ? this.sponsorId : (ulong?)null;}  
+				if ( value == (_sponsorId == null)) { _sponsorId = value ? this.sponsorId : (ulong?)null;}  
 			}
 		}
 		private bool ShouldSerializesponsorId() { return sponsorIdSpecified; }
@@ -149,10 +147,9 @@ namespace OxGame
 			get { return _sponsorName != null; }
 			set 
 			{
-                bool b = value;
 				// Setting true on an absent name stores the getter's fallback, which is then sent;
 				// false clears it.
-				if ( b == (_sponsorName == null)) { _sponsorName = value ? this.sponsorName : (string)null;}  
+				if ( value == (_sponsorName == null)) { _sponsorName = value ? this.sponsorName : (string)null;}  
 			}
 		}
 		private bool ShouldSerializesponsorName() { return sponsorNameSpecified; }
@@ -257,8 +254,7 @@ namespace OxGame
 			get { return _banker != null; }
 			set 
 			{
-                bool b = value;
-				if ( b == (_banker == null)) { _banker = value ? this.banker : (uint?)null;}  
+				if ( value == (_banker == null)) { _banker = value ? this.banker : (uint?)null;}  
 			}
 		}
 		private bool ShouldSerializebanker() { return bankerSpecified; }
@@ -425,8 +421,7 @@ namespace OxGame
 			get { return _ruleTimes != null; }
 			set 
 			{
-                bool b = value;
-				if ( b == (_ruleTimes == null)) { _ruleTimes = value ? this.ruleTimes : (uint?)null;}  
+				if ( value == (_ruleTimes == null)) { _ruleTimes = value ? this.ruleTimes : (uint?)null;}  
 			}
 		}
 		private bool ShouldSerializeruleTimes() { return ruleTimesSpecified; }

@@ -226,9 +226,7 @@ namespace Runner
                 // an absent field stores the getter's default, so the field will now be written.
                 // Setting false clears it. Setting true on a field that is already present keeps
                 // its value.
-                bool shouldSet = value == (_compareResult == null);
-
-                if (shouldSet)
+                if (value == (_compareResult == null))
                     _compareResult = value ? compareResult : (RunnerCompareResult?)null;
             }
         }
@@ -261,9 +259,7 @@ namespace Runner
             get { return _whoTurn != null; }
             set
             {
-                bool shouldSet = value == (_whoTurn == null);
-
-                if (shouldSet)
+                if (value == (_whoTurn == null))
                     _whoTurn = value ? whoTurn : default(uint?);
             }
         }
@@ -286,8 +282,7 @@ namespace Runner
             get { return _result != null; }
             set
             {
-                bool shouldSet = value == (_result == null);
-                if (shouldSet)
+                if (value == (_result == null))
                     _result = value ? result : (RunnerCmdResult?)null;
             }
         }
@@ -311,9 +306,7 @@ namespace Runner
             get { return _lastOutPoker != null; }
             set
             {
-                bool shouldSet = value == (_lastOutPoker == null);
-
-                if (shouldSet)
+                if (value == (_lastOutPoker == null))
                     _lastOutPoker = value ? lastOutPoker : default(ulong?);
             }
         }
@@ -373,9 +366,7 @@ namespace Runner
             get { return _whoTurn != null; }
             set
             {
-                bool shouldSet = value == (_whoTurn == null);
-
-                if (shouldSet)
+                if (value == (_whoTurn == null))
                     _whoTurn = value ? whoTurn : default(uint?);
             }
         }

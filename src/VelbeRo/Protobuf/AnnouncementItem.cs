@@ -97,8 +97,7 @@ namespace VelbeRo.Protobuf
 				// This only changes state when the requested presence differs from the current
 				// one. Setting true keeps any value and stores an empty string if unset; setting
 				// false nulls it.
-				bool flag = value == (this._image == null);
-				if (flag)
+				if (value == (this._image == null))
 				{
 					this._image = (value ? this.image : null);
 				}
@@ -144,8 +143,7 @@ namespace VelbeRo.Protobuf
 			}
 			set
 			{
-				bool flag = value == (this._url == null);
-				if (flag)
+				if (value == (this._url == null))
 				{
 					this._url = (value ? this.url : null);
 				}

@@ -33,8 +33,7 @@ namespace VelbeRo.Protobuf
 		{
 			get
 			{
-				int? num = this._lotteryId;
-				return (num == null) ? 0 : num.Value;
+				return (this._lotteryId == null) ? 0 : this._lotteryId.Value;
 			}
 			set
 			{
@@ -48,14 +47,12 @@ namespace VelbeRo.Protobuf
 		{
 			get
 			{
-				int? num = this._lotteryId;
-				return num != null;
+				return this._lotteryId != null;
 			}
 			set
 			{
 				// Only acts when presence actually changes; turning it on with no value stores 0.
-				bool flag = value == (this._lotteryId == null);
-				if (flag)
+				if (value == (this._lotteryId == null))
 				{
 					this._lotteryId = (value ? new int?(this.lotteryId) : null);
 				}

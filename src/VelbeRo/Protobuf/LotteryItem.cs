@@ -89,8 +89,7 @@ namespace VelbeRo.Protobuf
 			}
 			set
 			{
-				bool flag = value == (this._itemName == null);
-				if (flag)
+				if (value == (this._itemName == null))
 				{
 					this._itemName = (value ? this.itemName : null);
 				}
@@ -115,8 +114,7 @@ namespace VelbeRo.Protobuf
 		{
 			get
 			{
-				int? num = this._rate;
-				return (num == null) ? 0 : num.Value;
+				return (this._rate == null) ? 0 : this._rate.Value;
 			}
 			set
 			{
@@ -130,13 +128,11 @@ namespace VelbeRo.Protobuf
 		{
 			get
 			{
-				int? num = this._rate;
-				return num != null;
+				return this._rate != null;
 			}
 			set
 			{
-				bool flag = value == (this._rate == null);
-				if (flag)
+				if (value == (this._rate == null))
 				{
 					// Setting true on an unset rate stores 0, which then gets serialized.
 					this._rate = (value ? new int?(this.rate) : null);

@@ -67,13 +67,12 @@ namespace VelbeRo.Protobuf
                 get {return this._roomId != null;}
                 set
                 {
-                    bool valueSpecified = value;
                     // It acts only when the requested state differs from the current one. Setting
                     // true on an absent field stores the getter's fallback value (0 or empty) and
                     // marks it present. Setting true again keeps an existing value, and setting
                     // false clears it.
-                    if (valueSpecified == (this._roomId == null))
-                        this._roomId = valueSpecified ? this.roomId : (uint?)null;
+                    if (value == (this._roomId == null))
+                        this._roomId = value ? this.roomId : (uint?)null;
                 }
             }
             /// <summary>
@@ -99,9 +98,8 @@ namespace VelbeRo.Protobuf
                 get {return this._roomName != null;}
                 set
                 {
-                    bool valueSpecified = value;
-                    if (valueSpecified == (this._roomName == null))
-                        this._roomName = valueSpecified ? this.roomName : (string)null;
+                    if (value == (this._roomName == null))
+                        this._roomName = value ? this.roomName : (string)null;
                 }
             }
             private bool ShouldSerializeroomName() { return roomNameSpecified; }
@@ -137,9 +135,8 @@ namespace VelbeRo.Protobuf
                 get {return this._errorMsg != null;}
                 set
                 {
-                    bool valueSpecified = value;
-                    if (valueSpecified == (this._errorMsg == null))
-                        this._errorMsg = valueSpecified ? this.errorMsg : (string)null;
+                    if (value == (this._errorMsg == null))
+                        this._errorMsg = value ? this.errorMsg : (string)null;
                 }
             }
             private bool ShouldSerializeerrorMsg() { return errorMsgSpecified; }
@@ -211,9 +208,8 @@ namespace VelbeRo.Protobuf
                 get {return this._roomId != null;}
                 set
                 {
-                    bool valueSpecified = value;
-                    if (valueSpecified == (this._roomId == null))
-                        this._roomId = valueSpecified ? this.roomId : (uint?)null;
+                    if (value == (this._roomId == null))
+                        this._roomId = value ? this.roomId : (uint?)null;
                 }
             }
             private bool ShouldSerializeroomId() { return roomIdSpecified; }
@@ -233,9 +229,8 @@ namespace VelbeRo.Protobuf
                 get {return this._roomName != null;}
                 set
                 {
-                    bool valueSpecified = value;
-                    if (valueSpecified == (this._roomName == null))
-                        this._roomName = valueSpecified ? this.roomName : (string)null;
+                    if (value == (this._roomName == null))
+                        this._roomName = value ? this.roomName : (string)null;
                 }
             }
             private bool ShouldSerializeroomName() { return roomNameSpecified; }
@@ -278,9 +273,8 @@ namespace VelbeRo.Protobuf
                 get {return this._roomOwner != null;}
                 set
                 {
-                    bool valueSpecified = value;
-                    if (valueSpecified == (this._roomOwner == null))
-                        this._roomOwner = valueSpecified ? this.roomOwner : (ulong?)null;
+                    if (value == (this._roomOwner == null))
+                        this._roomOwner = value ? this.roomOwner : (ulong?)null;
                 }
             }
             private bool ShouldSerializeroomOwner() { return roomOwnerSpecified; }
@@ -304,9 +298,8 @@ namespace VelbeRo.Protobuf
                 get {return this._errorMsg != null;}
                 set
                 {
-                    bool valueSpecified = value;
-                    if (valueSpecified == (this._errorMsg == null))
-                        this._errorMsg = valueSpecified ? this.errorMsg : (string)null;
+                    if (value == (this._errorMsg == null))
+                        this._errorMsg = value ? this.errorMsg : (string)null;
                 }
             }
             private bool ShouldSerializeerrorMsg() { return errorMsgSpecified; }
@@ -453,9 +446,8 @@ namespace VelbeRo.Protobuf
                 get {return this._errorMessage != null;}
                 set
                 {
-                    bool valueSpecified = value;
-                    if (valueSpecified == (this._errorMessage == null))
-                        this._errorMessage = valueSpecified ? this.errorMessage : (string)null;
+                    if (value == (this._errorMessage == null))
+                        this._errorMessage = value ? this.errorMessage : (string)null;
                 }
             }
             private bool ShouldSerializeerrorMessage() { return errorMessageSpecified; }
@@ -517,9 +509,8 @@ namespace VelbeRo.Protobuf
                 get {return this._sponsorId != null;}
                 set
                 {
-                    bool valueSpecified = value;
-                    if (valueSpecified == (this._sponsorId == null))
-                        this._sponsorId = valueSpecified ? this.sponsorId : (ulong?)null;
+                    if (value == (this._sponsorId == null))
+                        this._sponsorId = value ? this.sponsorId : (ulong?)null;
                 }
             }
             private bool ShouldSerializesponsorId() { return sponsorIdSpecified; }
@@ -539,9 +530,8 @@ namespace VelbeRo.Protobuf
                 get {return this._sponsorName != null;}
                 set
                 {
-                    bool valueSpecified = value;
-                    if (valueSpecified == (this._sponsorName == null))
-                        this._sponsorName = valueSpecified ? this.sponsorName : (string)null;
+                    if (value == (this._sponsorName == null))
+                        this._sponsorName = value ? this.sponsorName : (string)null;
                 }
             }
             private bool ShouldSerializesponsorName() { return sponsorNameSpecified; }
@@ -565,9 +555,8 @@ namespace VelbeRo.Protobuf
                 get {return this._isForce != null;}
                 set
                 {
-                    bool valueSpecified = value;
-                    if (valueSpecified == (this._isForce == null))
-                        this._isForce = valueSpecified ? this.isForce : (bool?)null;
+                    if (value == (this._isForce == null))
+                        this._isForce = value ? this.isForce : (bool?)null;
                 }
             }
             private bool ShouldSerializeisForce() { return isForceSpecified; }
@@ -591,9 +580,8 @@ namespace VelbeRo.Protobuf
                 get {return this._surplusDissolveTime != null;}
                 set
                 {
-                    bool valueSpecified = value;
-                    if (valueSpecified == (this._surplusDissolveTime == null))
-                        this._surplusDissolveTime = valueSpecified ? this.surplusDissolveTime : (uint?)null;
+                    if (value == (this._surplusDissolveTime == null))
+                        this._surplusDissolveTime = value ? this.surplusDissolveTime : (uint?)null;
                 }
             }
             private bool ShouldSerializesurplusDissolveTime() { return surplusDissolveTimeSpecified; }
@@ -670,9 +658,8 @@ namespace VelbeRo.Protobuf
                 get {return this._surplusDissolveTime != null;}
                 set
                 {
-                    bool valueSpecified = value;
-                    if (valueSpecified == (this._surplusDissolveTime == null))
-                        this._surplusDissolveTime = valueSpecified ? this.surplusDissolveTime : (uint?)null;
+                    if (value == (this._surplusDissolveTime == null))
+                        this._surplusDissolveTime = value ? this.surplusDissolveTime : (uint?)null;
                 }
             }
             private bool ShouldSerializesurplusDissolveTime() { return surplusDissolveTimeSpecified; }

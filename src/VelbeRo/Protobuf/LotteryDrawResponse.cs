@@ -37,7 +37,7 @@ namespace VelbeRo.Protobuf
 			}
 			set
 			{
-				this._lotteryId = new int?(value);
+				this._lotteryId = value;
 			}
 		}
 

@@ -118,7 +118,7 @@ namespace VelbeRo.Protobuf
 			}
 			set
 			{
-				this._rate = new int?(value);
+				this._rate = value;
 			}
 		}
 

@@ -15,8 +15,7 @@ namespace VelbeRo.Protobuf
             // A protobuf body has no end marker. The range must span exactly one message, because
             // trailing bytes would be read as more fields.
             var stream = new MemoryStream(data, offset, length);
-            var obj = Serializer.Deserialize<T>(stream);
-            return obj;
+            return Serializer.Deserialize<T>(stream);
         }
 
         public static byte[] Pack(IExtensible body)
@@ -30,8 +29,7 @@ namespace VelbeRo.Protobuf
         public static object Parse(Type type, byte[] data, int offset, int length)
         {
             var stream = new MemoryStream(data, offset, length);
-            var obj = Serializer.NonGeneric.Deserialize(type, stream);
-            return obj;
+            return Serializer.NonGeneric.Deserialize(type, stream);
         }
     }
 }

@@ -76,7 +76,7 @@ public class SanGongBattleRetrospectUI : UIViewController
                 _cells[i].gameObject.SetActive(true);
             }
             // Nine is the table size; a round with more than nine results would overrun _cells.
-            for (int i = results.Count; i < 9; ++i)
+            for (int i = results.Count; i < SanGongConfig.SANGONG_PLAYER_MAX_NUM; ++i)
             {
                 _cells[i].gameObject.SetActive(false);
             }
@@ -84,7 +84,7 @@ public class SanGongBattleRetrospectUI : UIViewController
         else
         {
             _roundText.text = "0/0";
-            for (int i = 0; i < 9; ++i)
+            for (int i = 0; i < SanGongConfig.SANGONG_PLAYER_MAX_NUM; ++i)
             {
                 _cells[i].gameObject.SetActive(false);
             }

@@ -274,9 +274,9 @@ public class SanGongBattleUI : UIViewController
 	// 根据座位获取玩家
 	private SanGongPlayerUI GetPlayerByChardId(uint chairId)
 	{
-        // 65535 marks a seat slot with no player. A lookup with it returns null rather than
+        // NO_CHAIR marks a seat slot with no player. A lookup with it returns null rather than
         // matching a hidden slot that still carries that value.
-        if (chairId == 65535u)
+        if (chairId == SanGongRoomModel.NO_CHAIR)
         {
             return null;
         }
@@ -300,7 +300,7 @@ public class SanGongBattleUI : UIViewController
         {
             // Every slot is marked empty and hidden before the room is rebuilt. This stops lookups
             // from hitting seats left over from a previous room.
-            _playersUI[i].ChairId = 65535u;
+            _playersUI[i].ChairId = SanGongRoomModel.NO_CHAIR;
             _playersUI[i].gameObject.SetActive(false);
         }
 		// 三公图片
@@ -489,7 +489,7 @@ public class SanGongBattleUI : UIViewController
 	void SetAllTurnBegin(uint bankerChairId)
 	{
 		foreach (SanGongPlayerUI playerUi in _playersUI) {
-			if (playerUi.ChairId != 65535u && playerUi.ChairId != bankerChairId) {
+			if (playerUi.ChairId != SanGongRoomModel.NO_CHAIR && playerUi.ChairId != bankerChairId) {
 				playerUi.TurnBegin ();
 			}
 		}
@@ -602,7 +602,7 @@ public class SanGongBattleUI : UIViewController
 		_startBtn.SetActive(players[0].PlayerId == GlobalData.myModel.PlayerId&&room.CurrentRound < 1);
 
 		// 是否可以邀请
-		_inviteBtn.SetActive(SingletonMonoBehavior<UserManager>.Instance.CheckStatus&&players.Length<9);
+		_inviteBtn.SetActive(SingletonMonoBehavior<UserManager>.Instance.CheckStatus&&players.Length<SanGongConfig.SANGONG_PLAYER_MAX_NUM);
 	
 		// 还原玩家对应的位置
 		for(int i = 0; i < _playersUI.Length;i++)
@@ -635,7 +635,7 @@ public class SanGongBattleUI : UIViewController
 			{
 				// Chair ids are expected to be below 9 and _playersUI to hold at least 9 entries,
 				// or the index runs past the array.
-				ui_chairId = 9 + playerModel.ChairId - myModel.ChairId;
+				ui_chairId = SanGongConfig.SANGONG_PLAYER_MAX_NUM + playerModel.ChairId - myModel.ChairId;
 			}
 
 			_playersUI[ui_chairId].Init(playerModel);
@@ -669,7 +669,7 @@ public class SanGongBattleUI : UIViewController
 			{
 				// This loop resets only slot 0 on each pass. The scene change below leaves the
 				// screen anyway.
-				_playersUI[0].ChairId = 65535u;
+				_playersUI[0].ChairId = SanGongRoomModel.NO_CHAIR;
 			}
 			SingletonMonoBehavior<SanGongTabController>.Instance.Goto(EScene.SanGongHome);
 		}
@@ -679,7 +679,7 @@ public class SanGongBattleUI : UIViewController
 			// 玩家离开
 			SanGongPlayerUI playerUi = GetPlayerByChardId(player.ChairId);
 			playerUi.gameObject.SetActive(false);
-			playerUi.ChairId = 65535u;
+			playerUi.ChairId = SanGongRoomModel.NO_CHAIR;
 
 			// The start button is recalculated because the player count just dropped and may now
 			// be 1.
@@ -809,7 +809,7 @@ public class SanGongBattleUI : UIViewController
 		UpdateRound ();
 		if (SanGongConfig.SanGongGameType == SanGongGame.enGameType.SANGONG_TYPE) {
 			OnSanGongBattleStart (room, players);
-			StartCoroutine (OpenStartSound (3));
+			StartCoroutine (OpenStartSound (SanGongConfig.SANGONG_CARDS_NUM));
 		} else {
 			OnMuShiBattleStart (room, players);
 			StartCoroutine (OpenStartSound (2));
@@ -832,14 +832,14 @@ public class SanGongBattleUI : UIViewController
 
 			playerUi.IsBanker = room.BankerChairId == player.ChairId;
 
-			// A zero bet is not shown. The enum value is compared as an int.
-			if(0 != (int)player.AddScore)
+			// A zero bet is not shown.
+			if(player.AddScore != SanGongGame.enAddScoreNumber.SCORE_0)
 			{
 				playerUi.ShowAddScore(player.AddScore);
 			}
 
 			// 从左到右发牌发牌
-			playerUi.DealingCard(3,()=>{
+			playerUi.DealingCard(SanGongConfig.SANGONG_CARDS_NUM,()=>{
 
 				// 显示牌
 				if(GlobalData.myModel.PlayerId == player.PlayerId)
@@ -897,7 +897,7 @@ public class SanGongBattleUI : UIViewController
 			playerUi.ShowReadyImage(false);
 			playerUi.IsBanker = room.BankerChairId == player.ChairId;
 
-			if(0 != (int)player.AddScore)
+			if(player.AddScore != SanGongGame.enAddScoreNumber.SCORE_0)
 			{
 				playerUi.ShowAddScore(player.AddScore);
 			}
@@ -1530,7 +1530,7 @@ public class SanGongBattleUI : UIViewController
 			// Every slot with a player is cleared, whichever seats the players use.
 			for(int i = 0; i < _playersUI.Length; i++)
 			{
-				if(_playersUI[i].ChairId != 65535u)
+				if(_playersUI[i].ChairId != SanGongRoomModel.NO_CHAIR)
 				{
 					_playersUI[i].OnRoundOver();
 				}

@@ -104,7 +104,7 @@ public class SanGongBattleChatEmitter : MonoBehaviour
             fui.transform.localPosition = startPos;
             // Rises 100 units over 2 seconds and is then recycled; a bubble destroyed early never
             // returns to the pool.
-            Tweener t = fui.transform.DOLocalMove(startPos + new Vector2(0 , 100), 2.0f);
+            Tweener t = fui.transform.DOLocalMove(startPos + new Vector2(0 , 100), SanGongConfig.TIME_4_CHAT_LAUNCH);
             t.OnComplete(() =>
             {
                 CollectFloatUI(isRight, fui);

@@ -65,7 +65,7 @@ public class SanGongBattleChipEmitter : MonoBehaviour
         img.sprite = spr;
         img.transform.localPosition = startPos;
         // Each chip takes 0.5 seconds whatever the distance, then returns to the pool.
-        Tweener t = img.transform.DOLocalMove(endPos, 0.5f);
+        Tweener t = img.transform.DOLocalMove(endPos, SanGongConfig.TIME_4_CHIP_LAUNCH);
         t.OnComplete(() =>
         {
             CollectImage(img);

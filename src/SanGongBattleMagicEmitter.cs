@@ -66,7 +66,7 @@ public class SanGongBattleMagicEmitter : MonoBehaviour
         // their last sprite.
         img.SetNativeSize();
         img.transform.localPosition = startPos;
-       Tweener t = img.transform.DOLocalMove(endPos, 0.5f);
+       Tweener t = img.transform.DOLocalMove(endPos, SanGongConfig.TIME_4_MAGIC_LAUNCH);
         t.OnComplete(() =>
         {
             // The icon is recycled only after the face animation ends; if sprites is empty it

@@ -272,7 +272,7 @@ public class SanGongBattleUI : UIViewController
 
 
 	// 根据座位获取玩家
-	private SanGongPlayerUI GetPlayerByChardId(uint chairId)
+	private SanGongPlayerUI GetPlayerByChairId(uint chairId)
 	{
         // NO_CHAIR marks a seat slot with no player. A lookup with it returns null rather than
         // matching a hidden slot that still carries that value.
@@ -374,7 +374,7 @@ public class SanGongBattleUI : UIViewController
 			for(int i= 0; i < players.Length; i++)
 			{
 				SanGongPlayerModel playerModel = players[i] as SanGongPlayerModel;
-				SanGongPlayerUI playerUi = GetPlayerByChardId(playerModel.ChairId);
+				SanGongPlayerUI playerUi = GetPlayerByChairId(playerModel.ChairId);
                 if (players[i].RoomStatus == EPlayerRoomStatus.Ready)
 				{
 					playerUi.Ready();
@@ -387,16 +387,16 @@ public class SanGongBattleUI : UIViewController
         for (int i = 0; i < players.Length; i++)
         {
             uint chairId = ((SanGongPlayerModel)players[i]).ChairId;
-            SanGongPlayerUI ui = GetPlayerByChardId(chairId);
-            if (ui != null)
+            SanGongPlayerUI playerUi = GetPlayerByChairId(chairId);
+            if (playerUi != null)
             {
                 if (EPlayerStatus.Online == players[i].Status)
                 {
-                    ui.IsOnline = true;
+                    playerUi.IsOnline = true;
                 }
                 else
                 {
-                    ui.IsOnline = false;
+                    playerUi.IsOnline = false;
                 }
             }
         }
@@ -456,13 +456,13 @@ public class SanGongBattleUI : UIViewController
 	void UpdateWhoTurn(uint chairId, bool isRoundStart = false)
 	{
 		_lightImage.gameObject.SetActive (true);
-		SanGongPlayerUI playerUi = GetPlayerByChardId (chairId);
+		SanGongPlayerUI playerUi = GetPlayerByChairId (chairId);
 		Transform avatarTransform = playerUi.GetAvatarTransform ();
-		Vector3 speic_pos = Camera.main.WorldToScreenPoint (avatarTransform.position);
+		Vector3 avatarScreenPos = Camera.main.WorldToScreenPoint (avatarTransform.position);
 		// The screen centre is taken as the projection of the world origin, so the arrow is
 		// assumed to sit at world (0,0).
-		Vector3 center_pos = Camera.main.WorldToScreenPoint (Vector2.zero);
-		Vector3 direction = speic_pos - center_pos;
+		Vector3 centerScreenPos = Camera.main.WorldToScreenPoint (Vector2.zero);
+		Vector3 direction = avatarScreenPos - centerScreenPos;
 		direction.Normalize ();
 		// Subtracting 90 degrees turns the atan2 angle, which is measured from the +x axis, into a
 		// rotation of the arrow sprite, which points up at rest.
@@ -477,8 +477,8 @@ public class SanGongBattleUI : UIViewController
 		else
 		{
 			 _tweenLight = DOTween.To(() => _lightImage.transform.rotation,
-				delegate(Quaternion obj)	{
-					_lightImage.transform.rotation = obj;
+				delegate(Quaternion rotation)	{
+					_lightImage.transform.rotation = rotation;
 				},
 				new Vector3(0, 0, angle), 0.2f);
 		}
@@ -533,7 +533,7 @@ public class SanGongBattleUI : UIViewController
     void OnPlayerStatusChange(ulong playerId, EPlayerStatus status)
     {
         uint chairId = SingletonMonoBehavior<SanGongModelManager>.Instance.GetPlayer(playerId).ChairId;
-        SanGongPlayerUI playerUi = GetPlayerByChardId(chairId);
+        SanGongPlayerUI playerUi = GetPlayerByChairId(chairId);
         if (playerUi != null)
         {
             if (status == EPlayerStatus.Online)
@@ -622,35 +622,35 @@ public class SanGongBattleUI : UIViewController
             SanGongPlayerModel playerModel = SingletonMonoBehavior<SanGongModelManager>.Instance.GetPlayer(players[i].PlayerId);
 			if(myModel.PlayerId == playerModel.PlayerId)
 				continue;
-			uint ui_chairId = uint.MaxValue;
+			uint seatIndex = uint.MaxValue;
 			// Maps a server chair to a seat slot relative to the local player, who is always slot
 			// 0. The ring is taken as 9 seats. Example: my chair 3, their chair 1 gives 9 + 1 - 3
 			// = 7; their chair 5 gives 5 - 3 = 2. Unsigned arithmetic is safe here because the
 			// else branch adds 9 before subtracting.
 			if(playerModel.ChairId > myModel.ChairId)
 			{
-				ui_chairId = playerModel.ChairId - myModel.ChairId;
+				seatIndex = playerModel.ChairId - myModel.ChairId;
 			}
 			else
 			{
 				// Chair ids are expected to be below 9 and _playersUI to hold at least 9 entries,
 				// or the index runs past the array.
-				ui_chairId = SanGongConfig.SANGONG_PLAYER_MAX_NUM + playerModel.ChairId - myModel.ChairId;
+				seatIndex = SanGongConfig.SANGONG_PLAYER_MAX_NUM + playerModel.ChairId - myModel.ChairId;
 			}
 
-			_playersUI[ui_chairId].Init(playerModel);
+			_playersUI[seatIndex].Init(playerModel);
 
-			_playersUI[ui_chairId].gameObject.SetActive(true);
+			_playersUI[seatIndex].gameObject.SetActive(true);
 
 			// 显示玩家等待
-			_playersUI[ui_chairId].ShowWaitingImage(room.GameStatus == SanGongGame.SanGongGameStatus.SanGongReady &&
+			_playersUI[seatIndex].ShowWaitingImage(room.GameStatus == SanGongGame.SanGongGameStatus.SanGongReady &&
 				players[i].RoomStatus == EPlayerRoomStatus.Waiting);
 			// 显示玩家准备
-			_playersUI[ui_chairId].ShowReadyImage(players[i].RoomStatus == EPlayerRoomStatus.Ready);
+			_playersUI[seatIndex].ShowReadyImage(players[i].RoomStatus == EPlayerRoomStatus.Ready);
 
-			_playersUI[ui_chairId].ChairId = playerModel.ChairId;
+			_playersUI[seatIndex].ChairId = playerModel.ChairId;
 
-			_playersUI[ui_chairId].HideAllCard();
+			_playersUI[seatIndex].HideAllCard();
 		}
 	}
 
@@ -677,7 +677,7 @@ public class SanGongBattleUI : UIViewController
 		{
 			SingletonMonoBehavior<UIController>.Instance.ShowToast(string.Format("玩家【{0}】离开了房间",player.PlayerName),EToast.Up);
 			// 玩家离开
-			SanGongPlayerUI playerUi = GetPlayerByChardId(player.ChairId);
+			SanGongPlayerUI playerUi = GetPlayerByChairId(player.ChairId);
 			playerUi.gameObject.SetActive(false);
 			playerUi.ChairId = SanGongRoomModel.NO_CHAIR;
 
@@ -738,7 +738,7 @@ public class SanGongBattleUI : UIViewController
             for (int i = 0; i < playerModels.Length; i++)
             {
                 SanGongPlayerModel model = playerModels[i] as SanGongPlayerModel;
-                SanGongPlayerUI playerUi = GetPlayerByChardId(model.ChairId);
+                SanGongPlayerUI playerUi = GetPlayerByChairId(model.ChairId);
                 if (playerModels[i].RoomStatus == EPlayerRoomStatus.Ready)
                 {
                     playerUi.SetAllCardBackSide();
@@ -821,7 +821,7 @@ public class SanGongBattleUI : UIViewController
 		for(int i = 0; i < players.Length; i++)
 		{
 			SanGongPlayerModel player = players[i] as SanGongPlayerModel;
-			SanGongPlayerUI playerUi = GetPlayerByChardId(player.ChairId);
+			SanGongPlayerUI playerUi = GetPlayerByChairId(player.ChairId);
 			if(null == playerUi)
 			{
 				continue;
@@ -888,7 +888,7 @@ public class SanGongBattleUI : UIViewController
 		for(int i = 0; i < players.Length; i++)
 		{
 			SanGongPlayerModel player = players[i] as SanGongPlayerModel;
-			SanGongPlayerUI playerUi = GetPlayerByChardId(player.ChairId);
+			SanGongPlayerUI playerUi = GetPlayerByChairId(player.ChairId);
 			if(null == playerUi)
 			{
 				continue;
@@ -998,20 +998,20 @@ public class SanGongBattleUI : UIViewController
             SanGongPlayerModel model = SingletonMonoBehavior<SanGongModelManager>.Instance.GetPlayer(results[i].playerChairID);
             if (SanGongConfig.SanGongGameType == SanGongGame.enGameType.MUSHI_TYPE)
             {
-                PokerCard[] pbs = results[i].cards.ToArray();
-                SanGongPlayerUI playerUi = GetPlayerByChardId(results[i].playerChairID);
-                playerUi.OpenMuShiAllCard(model.PlayerId == GlobalData.myModel.PlayerId,PBUtility.PB2ModelCards(pbs), results[i].muShiRulePair.ruleType, results[i].muShiRulePair.ruleDecorate);
+                PokerCard[] pbCards = results[i].cards.ToArray();
+                SanGongPlayerUI playerUi = GetPlayerByChairId(results[i].playerChairID);
+                playerUi.OpenMuShiAllCard(model.PlayerId == GlobalData.myModel.PlayerId,PBUtility.PB2ModelCards(pbCards), results[i].muShiRulePair.ruleType, results[i].muShiRulePair.ruleDecorate);
             }
             else
             {
-                PokerCard[] pbs = results[i].cards.ToArray();
-                SanGongPlayerUI playerUi = GetPlayerByChardId(results[i].playerChairID);
-                playerUi.OpenAllCard(model.PlayerId == GlobalData.myModel.PlayerId,PBUtility.PB2ModelCards(pbs), results[i].sanGongRuleType);
+                PokerCard[] pbCards = results[i].cards.ToArray();
+                SanGongPlayerUI playerUi = GetPlayerByChairId(results[i].playerChairID);
+                playerUi.OpenAllCard(model.PlayerId == GlobalData.myModel.PlayerId,PBUtility.PB2ModelCards(pbCards), results[i].sanGongRuleType);
             }
 
-			SanGongPlayerUI playerUi1 = GetPlayerByChardId(results[i].playerChairID);
-			playerUi1.Score = results[i].totalScore;
-			playerUi1.PlayScoreTextAnimate(results[i].score,true);
+			SanGongPlayerUI resultUi = GetPlayerByChairId(results[i].playerChairID);
+			resultUi.Score = results[i].totalScore;
+			resultUi.PlayScoreTextAnimate(results[i].score,true);
 			// The player model is reset after its result has been applied, so the next round
 			// starts with no cards or bet.
 			model.Reset();
@@ -1056,37 +1056,37 @@ public class SanGongBattleUI : UIViewController
 					if(results[i].muShiRulePair.ruleType != results[j].muShiRulePair.ruleType)
 					{
 						bool iWins = results[i].muShiRulePair.ruleType > results[j].muShiRulePair.ruleType;
-						SanGongPlayerUI myPlayerUi = GetPlayerByChardId(iWins ? results[i].playerChairID : results[j].playerChairID);
-						SanGongPlayerUI playerUi = GetPlayerByChardId(iWins ? results[j].playerChairID : results[i].playerChairID);
-						SanGongGame.enAddScoreNumber addscore = SanGongGame.enAddScoreNumber.SCORE_0;
+						SanGongPlayerUI winnerUi = GetPlayerByChairId(iWins ? results[i].playerChairID : results[j].playerChairID);
+						SanGongPlayerUI loserUi = GetPlayerByChairId(iWins ? results[j].playerChairID : results[i].playerChairID);
+						SanGongGame.enAddScoreNumber smallerAddScore = SanGongGame.enAddScoreNumber.SCORE_0;
 						// 获取最小的加分
 						if(results[i].addScore > results[j].addScore)
 						{
-							addscore = results[j].addScore;
+							smallerAddScore = results[j].addScore;
 						}
 						else
 						{
-							addscore = results[i].addScore;
+							smallerAddScore = results[i].addScore;
 						}
 
-						Sprite chipImage = SingletonMonoBehavior<Game>.Instance.TextureManager.LoadCommon(("sangong_battle_chip") + ((int)addscore));
-						StartCoroutine(_chipEmitter.LaunchWithDelay(0.5f * i, chipImage, playerUi.GetAvatarTransform().position, myPlayerUi.GetAvatarTransform().position));
+						Sprite chipImage = SingletonMonoBehavior<Game>.Instance.TextureManager.LoadCommon(("sangong_battle_chip") + ((int)smallerAddScore));
+						StartCoroutine(_chipEmitter.LaunchWithDelay(0.5f * i, chipImage, loserUi.GetAvatarTransform().position, winnerUi.GetAvatarTransform().position));
 					}
 				}
 			}
 			else
 			{
-				SanGongPlayerUI player = GetPlayerByChardId(results[i].playerChairID);
+				SanGongPlayerUI playerUi = GetPlayerByChairId(results[i].playerChairID);
 
-				uint banker_chair = SingletonMonoBehavior<SanGongModelManager>.Instance.SanGongRoomModel.BankerChairId;
+				uint bankerChairId = SingletonMonoBehavior<SanGongModelManager>.Instance.SanGongRoomModel.BankerChairId;
 				// In the other modes chips move only between each non-banker and the banker. The
 				// banker's own result is skipped.
-				if(banker_chair != results[i].playerChairID)
+				if(bankerChairId != results[i].playerChairID)
 				{
-					SanGongPlayerUI banker = GetPlayerByChardId(banker_chair);
-					if(null != banker)
+					SanGongPlayerUI bankerUi = GetPlayerByChairId(bankerChairId);
+					if(null != bankerUi)
 					{
-						StartCoroutine(player.PlayChipAnimateWithDelay(1f ,banker.GetAvatarTransform(), results[i].score));
+						StartCoroutine(playerUi.PlayChipAnimateWithDelay(1f ,bankerUi.GetAvatarTransform(), results[i].score));
 					}
 				}
 			}
@@ -1124,7 +1124,7 @@ public class SanGongBattleUI : UIViewController
         // The model lookup runs before the null check, so GetPlayer must find this id.
         uint chairId = SingletonMonoBehavior<SanGongModelManager>.Instance.GetPlayer(playerId).ChairId;
 
-		SanGongPlayerUI playerUi = GetPlayerByChardId(chairId);
+		SanGongPlayerUI playerUi = GetPlayerByChairId(chairId);
 		if(null == playerUi)
 		{
 			_log.Warning("OnReady -- 未初始化 "+_playersUI.Length);
@@ -1140,7 +1140,7 @@ public class SanGongBattleUI : UIViewController
 	{
         uint chairId = SingletonMonoBehavior<SanGongModelManager>.Instance.SanGongRoomModel.BankerChairId;
 		SanGongPlayerModel playerModel = SingletonMonoBehavior<SanGongModelManager>.Instance.GetPlayer(chairId);
-		SanGongPlayerUI playerUi = GetPlayerByChardId(chairId);
+		SanGongPlayerUI playerUi = GetPlayerByChairId(chairId);
     }
 
 	// 决定庄家
@@ -1155,13 +1155,13 @@ public class SanGongBattleUI : UIViewController
 	// 加分
 	private void OnAddScore(SanGongPlayerModel player, SanGongGame.enAddScoreNumber score)
 	{
-		SanGongPlayerUI playerOn = GetPlayerByChardId(player.ChairId);
-		playerOn.ShowAddScore (score);
+		SanGongPlayerUI playerUi = GetPlayerByChairId(player.ChairId);
+		playerUi.ShowAddScore (score);
 		
 		if(SanGongConfig.SanGongGameType == SanGongGame.enGameType.MUSHI_TYPE)
 		{
 			// 牌型和加分可以同时出现
-			playerOn.ShowCards(true, player.MuShiRuleType, player.MuShiRuleDecorate, player.Cards);
+			playerUi.ShowCards(true, player.MuShiRuleType, player.MuShiRuleDecorate, player.Cards);
 		}
 		
 		// 播放对应的音乐
@@ -1171,7 +1171,7 @@ public class SanGongBattleUI : UIViewController
 	// 其他人下分
 	private void OnOtherAddScore(SanGongPlayerModel player, SanGongGame.enAddScoreNumber score)
 	{  
-		SanGongPlayerUI playerUi = GetPlayerByChardId(player.ChairId);
+		SanGongPlayerUI playerUi = GetPlayerByChairId(player.ChairId);
 		playerUi.ShowAddScore (score);
 
 		SingletonMonoBehavior<AudioController>.Instance.PlayOneShot(SanGongConfig.GetAddScoreNumberSound(score));
@@ -1182,7 +1182,7 @@ public class SanGongBattleUI : UIViewController
 	{
         SanGongRoomModel room = SingletonMonoBehavior<SanGongModelManager>.Instance.SanGongRoomModel;
         SanGongPlayerModel player = room.GetPlayerByChair(resp.playerChairID) as SanGongPlayerModel;
-		SanGongPlayerUI playerUi = GetPlayerByChardId(resp.playerChairID);
+		SanGongPlayerUI playerUi = GetPlayerByChairId(resp.playerChairID);
 
 		// 摊牌
 		if(resp.sanGongOperator == SanGongGame.enSanGongOperator.OPEN_PAI || resp.sanGongOperator == SanGongGame.enSanGongOperator.SANGONG_CUO_PAI_FINISH)
@@ -1237,57 +1237,57 @@ public class SanGongBattleUI : UIViewController
 	{
 		SetAllTurnEnd ();
         SanGongRoomModel room = SingletonMonoBehavior<SanGongModelManager>.Instance.SanGongRoomModel;
-		SanGongPlayerModel player = room.GetPlayerById (GlobalData.myModel.PlayerId) as SanGongPlayerModel;
+		SanGongPlayerModel myPlayer = room.GetPlayerById (GlobalData.myModel.PlayerId) as SanGongPlayerModel;
 
 
-		SanGongPlayerModel player_o = room.GetPlayerByChair(resp.operatorChairID) as SanGongPlayerModel;
+		SanGongPlayerModel operatorPlayer = room.GetPlayerByChair(resp.operatorChairID) as SanGongPlayerModel;
 
-		SanGongPlayerUI playerUi_o = GetPlayerByChardId(resp.operatorChairID);
+		SanGongPlayerUI operatorUi = GetPlayerByChairId(resp.operatorChairID);
 		
 
-		string content = SanGongConfig.GetMuShiOperatorName(resp.enMuShiSelect, player_o.MuShiRuleType, player_o.ChairId == room.BankerChairId);
-		_chatEmitter.Launch (IsOnPlayerRight(playerUi_o), content, playerUi_o.GetChatZonePosition ());
+		string content = SanGongConfig.GetMuShiOperatorName(resp.enMuShiSelect, operatorPlayer.MuShiRuleType, operatorPlayer.ChairId == room.BankerChairId);
+		_chatEmitter.Launch (IsOnPlayerRight(operatorUi), content, operatorUi.GetChatZonePosition ());
 		SingletonMonoBehavior<AudioController>.Instance.PlayOneShot (
-			SanGongConfig.GetMuShiOperatorSound (resp.enMuShiSelect, player_o.MuShiRuleType, player_o.ChairId == room.BankerChairId));
+			SanGongConfig.GetMuShiOperatorSound (resp.enMuShiSelect, operatorPlayer.MuShiRuleType, operatorPlayer.ChairId == room.BankerChairId));
 
 		// Only the operator themself sees the scratch card or their own last card. Others see the
 		// operator's full hand if cards exist.
-		if(resp.operatorChairID == player.ChairId)
+		if(resp.operatorChairID == myPlayer.ChairId)
 		{
 			if(resp.enMuShiSelect == SanGongGame.enMuShiOperator.CUO_PAI)
 			{
 				// 挂挂乐
 				_gglUi.ResetAndOpen ();
-				_gglUi.UpdateData (SingletonMonoBehavior < Game > .Instance.TextureManager.LoadBigPoker (player.GetLastCard ()));
+				_gglUi.UpdateData (SingletonMonoBehavior < Game > .Instance.TextureManager.LoadBigPoker (myPlayer.GetLastCard ()));
 			}else if(resp.enMuShiSelect == SanGongGame.enMuShiOperator.BU_PAI || resp.enMuShiSelect == SanGongGame.enMuShiOperator.CUO_PAI_FINISH)
 			{
-				playerUi_o.OpenMuShiSelfLastCard(player.GetLastCard(), player.MuShiRuleType, player.MuShiRuleDecorate, player.MuShiTimes);
+				operatorUi.OpenMuShiSelfLastCard(myPlayer.GetLastCard(), myPlayer.MuShiRuleType, myPlayer.MuShiRuleDecorate, myPlayer.MuShiTimes);
 			}
 		}
 		else
 		{
 			// 显示没翻开的那一张
-			if(player_o.GetCardCount() > 0)
+			if(operatorPlayer.GetCardCount() > 0)
 			{
-				playerUi_o.OpenMuShiAllCard(false, player_o.Cards, player_o.MuShiRuleType, player_o.MuShiRuleDecorate);
+				operatorUi.OpenMuShiAllCard(false, operatorPlayer.Cards, operatorPlayer.MuShiRuleType, operatorPlayer.MuShiRuleDecorate);
 			}
 		}
 		
 		// The server's next-turn chair is highlighted. The arrow aims at the room's who-turn
 		// chair, which is expected to match it.
-		SanGongPlayerUI turnPlayer1 = GetPlayerByChardId(resp.mushiOperatorPair.whoTurnChairID);
-		if(null != turnPlayer1)
+		SanGongPlayerUI turnPlayerUi = GetPlayerByChairId(resp.mushiOperatorPair.whoTurnChairID);
+		if(null != turnPlayerUi)
 		{
 			// 下一个玩家开始操作
-			turnPlayer1.TurnBegin();
+			turnPlayerUi.TurnBegin();
 			// The second argument decides snap or tween. Here it snaps while the arrow is already
 			// visible.
 			UpdateWhoTurn(room.GetWhoTurnChairID(), _lightImage.IsActive());
 			
 			// 如果当前是自己 显示对应的文字
-			if(resp.mushiOperatorPair.whoTurnChairID == player.ChairId)
+			if(resp.mushiOperatorPair.whoTurnChairID == myPlayer.ChairId)
 			{
-				_operateUI.Show (SanGongGame.enGameType.MUSHI_TYPE, room, player);
+				_operateUI.Show (SanGongGame.enGameType.MUSHI_TYPE, room, myPlayer);
 			}
 		}
 	}
@@ -1298,7 +1298,7 @@ public class SanGongBattleUI : UIViewController
 		// 庄家开始摊牌
 		SanGongPlayerModel myPlayer = room.GetPlayerById(GlobalData.myModel.PlayerId) as SanGongPlayerModel;
 			
-		SanGongPlayerUI playerUi =  GetPlayerByChardId (push.mushiOperatorPair.whoTurnChairID);
+		SanGongPlayerUI playerUi =  GetPlayerByChairId (push.mushiOperatorPair.whoTurnChairID);
 		
 		if(null != playerUi)
 		{
@@ -1325,7 +1325,7 @@ public class SanGongBattleUI : UIViewController
 	{
 		SanGongPlayerModel playerModel  = SingletonMonoBehavior<SanGongModelManager>.Instance.GetPlayer(playerId);
 		// 通过玩家id获取玩家对象ui
-		SanGongPlayerUI playerUi = GetPlayerByChardId(playerModel.ChairId);
+		SanGongPlayerUI playerUi = GetPlayerByChairId(playerModel.ChairId);
 		if(null == playerUi)
 		{
 			_log.Warning("OnChatWord"+_playersUI.Length);
@@ -1402,7 +1402,7 @@ public class SanGongBattleUI : UIViewController
 		if(expression.StartsWith("face"))
 		{
 			SanGongPlayerModel playerModel = SingletonMonoBehavior<SanGongModelManager>.Instance.GetPlayer(playerId);
-			SanGongPlayerUI playerUi = GetPlayerByChardId(playerModel.ChairId);
+			SanGongPlayerUI playerUi = GetPlayerByChairId(playerModel.ChairId);
 			if(null == playerUi)
 			{
 				_log.Warning("OnChatExpression -- 未初始 "+_playersUI.Length);
@@ -1422,30 +1422,30 @@ public class SanGongBattleUI : UIViewController
 		{
 			// A magic expression has the form "name:targetPlayerId". Without a target that parses,
 			// nothing is launched.
-			string[] tempStrs = expression.Split(':');
-			string resName = tempStrs[0];
+			string[] parts = expression.Split(':');
+			string resName = parts[0];
 			// 发送玩家id
-			ulong trgPlayerId;
+			ulong targetPlayerId;
 			// Both the sender and the target must have seats on screen.
-			if(tempStrs.Length < 2 || !ulong.TryParse(tempStrs[1], out trgPlayerId))
+			if(parts.Length < 2 || !ulong.TryParse(parts[1], out targetPlayerId))
 			{
 				_log.Warning("OnMagicExpression -- 格式错误");
 				return;
 			}
 			SanGongPlayerModel playerModel = SingletonMonoBehavior<SanGongModelManager>.Instance.GetPlayer(playerId);
-			SanGongPlayerUI playerUi = GetPlayerByChardId(playerModel.ChairId);
-			SanGongPlayerModel trgPlayerModel = SingletonMonoBehavior<SanGongModelManager>.Instance.GetPlayer(trgPlayerId);
-			SanGongPlayerUI trgPlayerUi = null == trgPlayerModel ? null : GetPlayerByChardId(trgPlayerModel.ChairId);
-			if(null == playerUi || null == trgPlayerUi)
+			SanGongPlayerUI playerUi = GetPlayerByChairId(playerModel.ChairId);
+			SanGongPlayerModel targetPlayerModel = SingletonMonoBehavior<SanGongModelManager>.Instance.GetPlayer(targetPlayerId);
+			SanGongPlayerUI targetPlayerUi = null == targetPlayerModel ? null : GetPlayerByChairId(targetPlayerModel.ChairId);
+			if(null == playerUi || null == targetPlayerUi)
 			{
 				_log.Warning("OnMagicExpression -- 未初始 "+_playersUI.Length);
 				return;
 			}
 			Sprite[] sprs = SingletonMonoBehavior<Game>.Instance.TextureManager.LoadFaceSprites(resName);
-			Sprite sour_spr = SingletonMonoBehavior<Game>.Instance.TextureManager.LoadFaceSprite(resName);
-			_magicEmitter.Launch (resName, sprs, sour_spr, 
+			Sprite magicIcon = SingletonMonoBehavior<Game>.Instance.TextureManager.LoadFaceSprite(resName);
+			_magicEmitter.Launch (resName, sprs, magicIcon, 
 				playerUi.GetAvatarTransform().position,
-				trgPlayerUi.GetAvatarTransform().position);
+				targetPlayerUi.GetAvatarTransform().position);
 		}
 	}
 
@@ -1453,7 +1453,7 @@ public class SanGongBattleUI : UIViewController
 	// 玩家最后的声音事件
 	private void OnPlayerLastVoiceEvent(uint chairId)
 	{
-		SanGongPlayerUI playerUi = GetPlayerByChardId(chairId);
+		SanGongPlayerUI playerUi = GetPlayerByChairId(chairId);
 		// Playback needs a stored URL, which is set only by voice messages of 1 s or more.
 		if(!string.IsNullOrEmpty(playerUi.LastVoiceUrl))
 		{
@@ -1609,7 +1609,7 @@ public class SanGongBattleUI : UIViewController
             SanGongRoomModel room = SingletonMonoBehavior<SanGongModelManager>.Instance.SanGongRoomModel;
             SanGongPlayerModel player = room.GetPlayerById (GlobalData.myModel.PlayerId) as SanGongPlayerModel;
 			// 显示搓牌结束那张牌
-			SanGongPlayerUI playerUi = GetPlayerByChardId(player.ChairId);
+			SanGongPlayerUI playerUi = GetPlayerByChairId(player.ChairId);
 			// MuShi shows the revealed card locally before telling the server the scratch is
 			// finished. SanGong waits for the server's response to reveal it.
 			playerUi.OpenMuShiSelfLastCard(player.GetLastCard(), player.MuShiRuleType, player.MuShiRuleDecorate, player.MuShiTimes);
@@ -1763,8 +1763,8 @@ public class SanGongBattleUI : UIViewController
 	
 		// The upload result is sent as "voice_time:<ms>#<url>", which is the format parsed in
 		// OnBMChatWord.
-		_imSdk.RecordStop ((uint time, string fileurl)=>{
-			SingletonMonoBehavior<BattleManager>.Instance.SendWord("voice_time:"+time+'#'+fileurl);
+		_imSdk.RecordStop ((uint time, string fileUrl)=>{
+			SingletonMonoBehavior<BattleManager>.Instance.SendWord("voice_time:"+time+'#'+fileUrl);
 		});
 	}
 
@@ -1784,8 +1784,8 @@ public class SanGongBattleUI : UIViewController
 
 		// The maximum recording length behaves like a release: recording stops and the clip is
 		// sent.
-		_imSdk.RecordStop ((uint time, string fileurl)=>{
-			SingletonMonoBehavior<BattleManager>.Instance.SendWord("voice_time:"+time+'#'+fileurl);
+		_imSdk.RecordStop ((uint time, string fileUrl)=>{
+			SingletonMonoBehavior<BattleManager>.Instance.SendWord("voice_time:"+time+'#'+fileUrl);
 		});
 	}
 	

@@ -164,9 +164,9 @@ public class SanGongPlayerUI : BasePlayerUI
         Vector2 localPoint = Vector2.zero;
         // Screen centre is converted into _handPokerZone's local space so every card starts from
         // the same visible point.
-        Vector2 pivot = new Vector2(Screen.width / 2, Screen.height / 2);
+        Vector2 screenCenter = new Vector2(Screen.width / 2, Screen.height / 2);
         //screenPoint转换到管理的坐标
-        RectTransformUtility.ScreenPointToLocalPointInRectangle(this._handPokerZone, pivot, Camera.main, out localPoint);
+        RectTransformUtility.ScreenPointToLocalPointInRectangle(this._handPokerZone, screenCenter, Camera.main, out localPoint);
 
         // This loop moves every slot, even those past cardCount, and the next loop then hides and
         // snaps those extras back.
@@ -179,15 +179,15 @@ public class SanGongPlayerUI : BasePlayerUI
             float duration = 0.2f * i;
             this._cards[i].transform.localScale = _cardOriginScale;
             this._cards[i].transform.localPosition = localPoint;
-            TweenCallback tmpCallBack = null;
+            TweenCallback lastCardCallback = null;
             if (i == cardCount - 1)
             {
-                 tmpCallBack = complete;
+                 lastCardCallback = complete;
             }
             Tweener tweener = this._cards[i].transform.DOLocalMove(this._cardOriginPositions[i], duration);
-            if (null != tmpCallBack)
+            if (null != lastCardCallback)
             {
-                tweener.OnComplete(tmpCallBack);
+                tweener.OnComplete(lastCardCallback);
             }
         }
 
@@ -445,41 +445,41 @@ public class SanGongPlayerUI : BasePlayerUI
 
         SingletonMonoBehavior<AudioController>.Instance.PlayOneShot("sangong/sangong_chipmove", null);
 
-        Vector2 playerLocalPos = Vector2.zero;
-        Vector3 screenPoint = Camera.main.WorldToScreenPoint(bankerTran.position);
+        Vector2 bankerLocalPos = Vector2.zero;
+        Vector3 bankerScreenPoint = Camera.main.WorldToScreenPoint(bankerTran.position);
         // bankerTran's position is mapped into this panel's local space so both chips move in one
         // coordinate system.
-        RectTransformUtility.ScreenPointToLocalPointInRectangle(this.GetComponent<RectTransform>(), screenPoint, Camera.main, out playerLocalPos);
+        RectTransformUtility.ScreenPointToLocalPointInRectangle(this.GetComponent<RectTransform>(), bankerScreenPoint, Camera.main, out bankerLocalPos);
 
         if (score > 0)
         {
             //玩家赢了
             this._winChipImage.gameObject.SetActive(true);
-            this._winChipImage.transform.localPosition = playerLocalPos;
+            this._winChipImage.transform.localPosition = bankerLocalPos;
 
-            Vector2 bankLocalPos = Vector2.zero;
-            Vector3 tmpPos = Camera.main.WorldToScreenPoint(this._avatar.transform.position);
-            RectTransformUtility.ScreenPointToLocalPointInRectangle(this.GetComponent<RectTransform>(), tmpPos, Camera.main, out bankLocalPos);
+            Vector2 avatarLocalPos = Vector2.zero;
+            Vector3 avatarScreenPoint = Camera.main.WorldToScreenPoint(this._avatar.transform.position);
+            RectTransformUtility.ScreenPointToLocalPointInRectangle(this.GetComponent<RectTransform>(), avatarScreenPoint, Camera.main, out avatarLocalPos);
 
-            Sequence s1 = DOTween.Sequence();
+            Sequence winChipSequence = DOTween.Sequence();
 
             // On a win the chip flies from the banker to this player's avatar while the bet chip
             // also returns to the avatar.
-            Tweener t1 = this._winChipImage.transform.DOLocalMove(bankLocalPos, 0.5f);
-            s1.Append(t1);
-            s1.AppendInterval(0.2f);
-            s1.AppendCallback(() =>
+            Tweener winChipTweener = this._winChipImage.transform.DOLocalMove(avatarLocalPos, 0.5f);
+            winChipSequence.Append(winChipTweener);
+            winChipSequence.AppendInterval(0.2f);
+            winChipSequence.AppendCallback(() =>
             {
                 this._winChipImage.gameObject.SetActive(false);
             });
 
             //其他人自动盖住庄家状态
-            Sequence s2 = DOTween.Sequence();
+            Sequence addScoreSequence = DOTween.Sequence();
 
-            Tweener t3 = this._addScoreImage.transform.DOLocalMove(bankLocalPos, 0.5f);
-            s2.Append(t3);
-            s2.AppendInterval(0.2f);
-            s2.AppendCallback(() =>
+            Tweener addScoreTweener = this._addScoreImage.transform.DOLocalMove(avatarLocalPos, 0.5f);
+            addScoreSequence.Append(addScoreTweener);
+            addScoreSequence.AppendInterval(0.2f);
+            addScoreSequence.AppendCallback(() =>
             {
                 this._addScoreImage.gameObject.SetActive(false);
             });
@@ -488,13 +488,13 @@ public class SanGongPlayerUI : BasePlayerUI
         {
             //玩家输了
             this._winChipImage.gameObject.SetActive(false);
-            Sequence s3 = DOTween.Sequence();
+            Sequence addScoreSequence = DOTween.Sequence();
 
             // On a loss the bet chip flies to the banker and is hidden 0.2s after arriving.
-            Tweener t2 = this._addScoreImage.transform.DOLocalMove(playerLocalPos, 0.5f);
-            s3.Append(t2);
-            s3.AppendInterval(0.2f);
-            s3.AppendCallback(() =>
+            Tweener addScoreTweener = this._addScoreImage.transform.DOLocalMove(bankerLocalPos, 0.5f);
+            addScoreSequence.Append(addScoreTweener);
+            addScoreSequence.AppendInterval(0.2f);
+            addScoreSequence.AppendCallback(() =>
             {
                 this._addScoreImage.gameObject.SetActive(false);
             });

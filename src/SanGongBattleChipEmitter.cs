@@ -41,25 +41,25 @@ public class SanGongBattleChipEmitter : MonoBehaviour
     /// Run as a coroutine to stagger several chips; the delay uses scaled time, so a time scale of
     /// zero pauses it.
     /// </summary>
-    public IEnumerator LaunchWithDelay(float seconds , Sprite spr , Vector3 worldStart , Vector3 wordEnd)
+    public IEnumerator LaunchWithDelay(float seconds , Sprite spr , Vector3 worldStart , Vector3 worldEnd)
     {
         yield return new WaitForSeconds(seconds);
-        Launch(spr , worldStart , wordEnd);
+        Launch(spr , worldStart , worldEnd);
     }
 
     /// <summary>
     /// Both points go from world to screen to this RectTransform's local space, so the tween runs
     /// in the same space as localPosition.
     /// </summary>
-    public void Launch(Sprite spr , Vector3 worldStart , Vector3 wordEnd)
+    public void Launch(Sprite spr , Vector3 worldStart , Vector3 worldEnd)
     {
         Vector2 startPos = Vector2.zero;
         Vector3 screenPos = Camera.main.WorldToScreenPoint(worldStart);
         RectTransformUtility.ScreenPointToLocalPointInRectangle(this.GetComponent<RectTransform>(), screenPos , Camera.main, out startPos);
 
         Vector2 endPos = Vector2.zero;
-        Vector3 screenPos2 = Camera.main.WorldToScreenPoint(wordEnd);
-        RectTransformUtility.ScreenPointToLocalPointInRectangle(this.GetComponent<RectTransform>(), screenPos2 , Camera.main, out endPos);
+        Vector3 endScreenPos = Camera.main.WorldToScreenPoint(worldEnd);
+        RectTransformUtility.ScreenPointToLocalPointInRectangle(this.GetComponent<RectTransform>(), endScreenPos , Camera.main, out endPos);
         
         Image img = GetImageAndPooled();
         img.sprite = spr;

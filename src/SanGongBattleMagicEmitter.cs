@@ -50,15 +50,15 @@ public class SanGongBattleMagicEmitter : MonoBehaviour
         }
     }
 
-    public void Launch(string name, Sprite[] sprites , Sprite spr , Vector3 worldStart , Vector3 wordEnd)
+    public void Launch(string name, Sprite[] sprites , Sprite spr , Vector3 worldStart , Vector3 worldEnd)
     {
         Vector2 startPos = Vector2.zero;
         Vector3 screenPos = Camera.main.WorldToScreenPoint(worldStart);
         RectTransformUtility.ScreenPointToLocalPointInRectangle(this.GetComponent<RectTransform>(), screenPos, Camera.main, out startPos);
 
         Vector2 endPos = Vector2.zero;
-        Vector3 screenPos2 = Camera.main.WorldToScreenPoint(wordEnd);
-        RectTransformUtility.ScreenPointToLocalPointInRectangle(this.GetComponent<RectTransform>(), screenPos2, Camera.main, out endPos);
+        Vector3 endScreenPos = Camera.main.WorldToScreenPoint(worldEnd);
+        RectTransformUtility.ScreenPointToLocalPointInRectangle(this.GetComponent<RectTransform>(), endScreenPos, Camera.main, out endPos);
 
         Image img = GetImageAndPooled();
         img.sprite = spr;

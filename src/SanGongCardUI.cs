@@ -36,7 +36,7 @@ public class SanGongCardUI : MonoBehaviour
             Tweener tweener = _backImage.rectTransform.DORotate(new Vector3(0, -90, 0), 0.2f);
             tweener.OnComplete(() =>
             {
-                Tweener t = _frontImage.rectTransform.DORotate(new Vector3(0, 0, 0), 0.2f);
+                _frontImage.rectTransform.DORotate(new Vector3(0, 0, 0), 0.2f);
             });
         }
         else

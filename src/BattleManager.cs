@@ -75,7 +75,7 @@ public class BattleManager : SingletonMonoBehavior<BattleManager>
     {
         PlayerQiangZhuangRequest req = new PlayerQiangZhuangRequest();
         req.isQiang = isQiang;
-        SocketService.Instance.SendMessageToGameServer(3285, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)OxGameCmd.CMD_BATTLE_USER_QIANG_ZHUANG_REQ, req);
     }
 
     /// <summary>
@@ -86,13 +86,13 @@ public class BattleManager : SingletonMonoBehavior<BattleManager>
     {
         PlayerenAddScoreRequest req = new PlayerenAddScoreRequest();
         req.addScore = addScore;
-        SocketService.Instance.SendMessageToGameServer(3280, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)OxGameCmd.CMD_BATTLE_USER_ADDSCORE_REQ, req);
     }
 
     public void SendOxOpenCard()
     {
         PlayerOpenCardRequest req = new PlayerOpenCardRequest();
-        SocketService.Instance.SendMessageToGameServer(3295, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)OxGameCmd.CMD_BATTLE_USER_OPEN_CARD_REQ, req);
     }
 
     /// <summary>
@@ -114,7 +114,7 @@ public class BattleManager : SingletonMonoBehavior<BattleManager>
     {
         GodGameStatusSelectRequest req = new GodGameStatusSelectRequest();
         req.bSelectRoomStatus = isSelect;
-        SocketService.Instance.SendMessageToGameServer(1273, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)GodGameCmd.CMD_BATTLE_STATUS_SELECT_REQ, req);
     }
 
     /// <summary>
@@ -135,13 +135,13 @@ public class BattleManager : SingletonMonoBehavior<BattleManager>
     {
         Runner.RunnerBattleDiscardRequest req = new RunnerBattleDiscardRequest();
         req.cards.AddRange(cards);
-        SocketService.Instance.SendMessageToGameServer(2280, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)RunnerGameCmd.CMD_BATTLE_DISCARD_REQ, req);
     }
 
     public void SendPass()
     {
         GodBattlePassRequest req = new GodBattlePassRequest();
-        SocketService.Instance.SendMessageToGameServer(1310, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)GodGameCmd.CMD_BATTLE_PASS_REQ, req);
     }
 
     /// <summary>
@@ -150,7 +150,7 @@ public class BattleManager : SingletonMonoBehavior<BattleManager>
     public void SendReady()
     {
         SanGongGame.SanGongBattleReadyRequest req = new SanGongGame.SanGongBattleReadyRequest();
-        SocketService.Instance.SendMessageToGameServer(4350, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)SanGongGame.SanGongGameCmd.CMD_BATTLE_READY_REQ, req);
     }
 /// <summary>
 /// The reply is handled by OnExpressionSend, which raises ExpressionEvent only when the result is
@@ -160,7 +160,7 @@ public void SendExpression(string expression)
     {
         ExpressionSendRequest req = new ExpressionSendRequest();
         req.expression = expression;
-        SocketService.Instance.SendMessageToGameServer(900, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_EXPRESSION_SEND_REQ, req);
     }
 
     /// <summary>
@@ -170,7 +170,7 @@ public void SendExpression(string expression)
     {
         WordSendRequest req = new WordSendRequest();
         req.word = word;
-        SocketService.Instance.SendMessageToGameServer(903, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_WORD_SEND_REQ, req);
     }
     //牛牛游戏
     public void OnOxGameStatusSelect(OxGameStatusSelectResponse resp)

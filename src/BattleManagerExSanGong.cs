@@ -27,7 +27,7 @@ public static class BattleManagerExSanGong
     {
         SanGongGame.SanGongOperatorRequest req = new SanGongGame.SanGongOperatorRequest();
         req.sanGongOperator = SanGongGame.enSanGongOperator.OPEN_PAI;
-        SocketService.Instance.SendMessageToGameServer(4295, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)SanGongGameCmd.CMD_BATTLE_SANGONG_OPERATOR_REQ, req);
     }
 
     public static void OnSanGongOperator(this BattleManager bm, SanGongOperatorResponse resp)
@@ -49,14 +49,14 @@ public static class BattleManagerExSanGong
     {
         SanGongGame.SanGongOperatorRequest req = new SanGongGame.SanGongOperatorRequest();
         req.sanGongOperator = SanGongGame.enSanGongOperator.SANGONG_CUO_PAI;
-        SocketService.Instance.SendMessageToGameServer(4295, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)SanGongGameCmd.CMD_BATTLE_SANGONG_OPERATOR_REQ, req);
     }
 
     public static void SendSanGongCuoCardFinishi(this BattleManager bm)
     {
         SanGongGame.SanGongOperatorRequest req = new SanGongGame.SanGongOperatorRequest();
         req.sanGongOperator = SanGongGame.enSanGongOperator.SANGONG_CUO_PAI_FINISH;
-        SocketService.Instance.SendMessageToGameServer(4295, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)SanGongGameCmd.CMD_BATTLE_SANGONG_OPERATOR_REQ, req);
     }
 
 
@@ -68,7 +68,7 @@ public static class BattleManagerExSanGong
     {
         SanGongGame.MuShiOperatorRequest req = new SanGongGame.MuShiOperatorRequest();
         req.enMuShiSelect = opt;
-        SocketService.Instance.SendMessageToGameServer(4286, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)SanGongGameCmd.CMD_BATTLE_MUSHI_OPERATOR_REQ, req);
 
     }
 
@@ -100,7 +100,7 @@ public static class BattleManagerExSanGong
     {
         SanGongGame.PlayerenAddScoreRequest req = new SanGongGame.PlayerenAddScoreRequest();
         req.addScore = addScore;
-        SocketService.Instance.SendMessageToGameServer(4280, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)SanGongGameCmd.CMD_BATTLE_USER_ADDSCORE_REQ, req);
 
     }
 

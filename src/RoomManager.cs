@@ -66,7 +66,7 @@ public class RoomManager : SingletonMonoBehavior<RoomManager>
     public void SendStartReadyRoom()
     {
         StartReadyGameRequest req = new StartReadyGameRequest();
-        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer(710, req);
+        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_ROOM_START_READY_REQ, req);
     }
 
     public void SendQuickRoom()
@@ -74,13 +74,13 @@ public class RoomManager : SingletonMonoBehavior<RoomManager>
         SingletonMonoBehavior<UIController>.Instance.ShowWaiting("正在寻找旗鼓相当的对手");
 
         RoomQuickRequest req = new RoomQuickRequest();
-        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer(662, req);
+        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_ROOM_QUICK_REQ, req);
     }
 
     public void SendLeaveRoom()
     {
         RoomLeaveRequest req = new RoomLeaveRequest();
-        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer(720, req);
+        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_ROOM_LEAVE_REQ, req);
     }
 
     public void SendRoomCreateConfigGet()
@@ -99,31 +99,31 @@ public class RoomManager : SingletonMonoBehavior<RoomManager>
         RoomCreateRequest req = new RoomCreateRequest();
         // The round count comes from the global setting at the moment of sending.
         req.round = GlobalSetting.maxRound;
-        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer(690, req);
+        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_ROOM_CREATE_REQ, req);
     }
 
     public void SendDisbandRoom()
     {
         RoomDissolveRequest req = new RoomDissolveRequest();
-        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer(740, req);
+        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_ROOM_DISSOLVE_REQ, req);
     }
 
     public void SendAgreeDisbandRoom()
     {
         RoomDissolveAgreeRequest req = new RoomDissolveAgreeRequest();
-        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer(750, req);
+        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_ROOM_DISSOLVE_AGREE_REQ, req);
     }
 
     public void SendCancelDisbandRoom()
     {
         CancelDissolveRoomRequest req = new CancelDissolveRoomRequest();
-        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer(763, req);
+        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_ROOM_CANCEL_DISSOLVE_REQ, req);
     }
 
     public void SendRefuseDisbandRoom()
     {
         RoomDissolveRejectRequest req = new RoomDissolveRejectRequest();
-        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer(760, req);
+        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_ROOM_DISSOLVE_REJECT_REQ, req);
     }
 
     #endregion
@@ -340,7 +340,7 @@ public class RoomManager : SingletonMonoBehavior<RoomManager>
             info.ghost = SanGongConfig.MuShiGhost;
         }
         req1.gameConfigInfo = info;
-        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer(4270, req1);
+        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer((ushort)SanGongGameCmd.CMD_ROOM_SET_CONFIG_REQUEST_REQ, req1);
     }
 
     public void OnJoinRoomResp(RoomJoinResponse resp)

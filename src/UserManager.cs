@@ -205,7 +205,7 @@ public class UserManager : SingletonMonoBehavior<UserManager>
         req.channel = GlobalSetting.channel;
         req.versionCode = 19;
 
-        SocketService.Instance.SendMessageToLoginServer(610, req);
+        SocketService.Instance.SendMessageToLoginServer((ushort)PlatformCmd.CMD_GET_GAME_VERSION_INFO_REQ, req);
     }
 
     /// <summary>
@@ -340,7 +340,7 @@ public class UserManager : SingletonMonoBehavior<UserManager>
         req.platformUid = pUid;
         req.platformRefreshToken = pRefreshToken;
 
-        SocketService.Instance.SendMessageToLoginServer(500, req);
+        SocketService.Instance.SendMessageToLoginServer((ushort)PlatformCmd.CMD_USER_VERIFY_REQ, req);
     }
 
     /// <summary>
@@ -463,14 +463,14 @@ public class UserManager : SingletonMonoBehavior<UserManager>
         RoomJoinRequest req = new RoomJoinRequest();
         req.roomId = roomId;
 
-        SocketService.Instance.SendMessageToGameServer(700, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_ROOM_JOIN_REQ, req);
     }
 
     public void SendGameServerUserUnLogin()
     {
         GameServerUserUnLoginRequest req = new GameServerUserUnLoginRequest();
 
-        SocketService.Instance.SendMessageToGameServer(603, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_GAME_SERVER_USER_UNLOGON_REQ, req);
     }
 
     public bool ConnectToGameServer(uint roomId)
@@ -558,7 +558,7 @@ public class UserManager : SingletonMonoBehavior<UserManager>
     {
         GameServerUserVerifyRequest req = new GameServerUserVerifyRequest();
         req.loginSession = loginSession;
-        SocketService.Instance.SendMessageToGameServer(601, req);
+        SocketService.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_GAME_SERVER_USER_VERIFY_REQ, req);
     }
 
     public void OnGameServerUserVeriryResp(GameServerUserVerifyResponse resp)

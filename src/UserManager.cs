@@ -366,7 +366,7 @@ public class UserManager : SingletonMonoBehavior<UserManager>
         GlobalData.myModel.Gold = (int)resp.goldNum;
         GlobalData.myModel.Diamond = (int)resp.diamondNum;
         GlobalData.myModel.Avatar = resp.avatar;
-        GlobalData.myModel.Gender = (EPlayerGender)resp.gender;
+        GlobalData.myModel.Gender = resp.gender;
         GlobalData.myModel.Ip = resp.clientIp;
 
         _overview = resp.recordOverview;

@@ -43,11 +43,8 @@ public class DeviceUtility
 
     public static string GetIPv6Address(string ipv4)
     {
-        string ipv6Addr = null;
-
         // Returns the input unchanged, whatever the platform.
-        ipv6Addr = ipv4;
-        return ipv6Addr;
+        return ipv4;
     }
 
     public static int CallAndroidGetBatteryLevel()
@@ -56,8 +53,7 @@ public class DeviceUtility
         {
             AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
             AndroidJavaObject context = jc.GetStatic<AndroidJavaObject>("currentActivity");
-            int batteryLevel = context.Call<int>("GetBatteryLevel", new object[] { "battery" });
-            return batteryLevel;
+            return context.Call<int>("GetBatteryLevel", new object[] { "battery" });
         }
         catch (Exception e)
         {

@@ -5,10 +5,7 @@ public static class IMSDKHelper
 {
     public static IIMSDK CreateIMSDK()
     {
-        IIMSDK imsdk = null;
         // Always returns the YunVa implementation. This method never chooses SimulationIMSDK.
-        imsdk = new YVIMSDK();
-
-        return imsdk;
+        return new YVIMSDK();
     }
 }

@@ -42,7 +42,6 @@ public class OneFixedHeaderReceiveFilter : FixedHeaderReceiveFilter<BinaryReques
         // When wPacketSize equals CmdHead.Size the body is empty but still allocated.
         byte[] body = new byte[head.cmdInfo.wPacketSize- CmdHead.Size];
         bufferStream.Read(body, 0, (int)head.cmdInfo.wPacketSize- CmdHead.Size);
-        BinaryRequestInfo info = new BinaryRequestInfo(head, body);
-        return info;
+        return new BinaryRequestInfo(head, body);
     }
 }

@@ -132,8 +132,7 @@ public class TPTextureManager
         if (m_pAtlasDic.ContainsKey(spriteAtlasPath))
         {
             Sprite[] sprites = m_pAtlasDic[spriteAtlasPath];
-            Sprite sprite = SpriteFormAtlas(sprites, spriteName);
-            return sprite;
+            return SpriteFormAtlas(sprites, spriteName);
         }
 
         return null;

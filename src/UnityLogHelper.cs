@@ -20,11 +20,9 @@ public class UnityLogHelper
 
     public static  string  GetLogFolderPath()
     {
-        string  path=string.Empty;
         string persistentPath =Application.persistentDataPath;
         // Example: a persistent data path of "/data/app" gives "/data/app/Log/", with a trailing
         // slash.
-        path = persistentPath+"/Log/";
-        return  path;
+        return persistentPath+"/Log/";
     }
 }

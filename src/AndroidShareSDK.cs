@@ -45,12 +45,12 @@ public class AndroidShareSDK : IShareSDK
     /// Each helper looks up the current Unity activity afresh and passes it to the Java side, which
     /// needs a context to start the share.
     /// </summary>
-    void CallQQAndroidInitAppId(string apiId)
+    void CallQQAndroidInitAppId(string appId)
     {
-        AndroidJavaClass mainActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        AndroidJavaObject currentActivity = mainActivity.GetStatic<AndroidJavaObject> ("currentActivity");
-        AndroidJavaClass _unityObject = new AndroidJavaClass("com.syrevio.sg.QQUtil");
-        _unityObject.CallStatic("initAppId", currentActivity, apiId);
+        AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject> ("currentActivity");
+        AndroidJavaClass util = new AndroidJavaClass("com.syrevio.sg.QQUtil");
+        util.CallStatic("initAppId", currentActivity, appId);
     }
 
 	/// <summary>
@@ -58,10 +58,10 @@ public class AndroidShareSDK : IShareSDK
 	/// </summary>
 	void CallWeixinAndroidOpenWeixin()
     {
-        AndroidJavaClass mainActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject currentActivity = mainActivity.GetStatic<AndroidJavaObject> ("currentActivity");
-        AndroidJavaClass _unityObject = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
-        _unityObject.CallStatic("openWeixin");
+        AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject> ("currentActivity");
+        AndroidJavaClass util = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
+        util.CallStatic("openWeixin");
     }
 
     /// <summary>
@@ -70,37 +70,37 @@ public class AndroidShareSDK : IShareSDK
     /// </summary>
     void CallWeixinAndroidSendBitmapReq(byte[] bytes)
     {
-        AndroidJavaClass mainActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject currentActivity = mainActivity.GetStatic<AndroidJavaObject> ("currentActivity");
-        AndroidJavaClass _unityObject = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
-        _unityObject.CallStatic("sendBitmapReq", currentActivity, bytes);
+        AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject> ("currentActivity");
+        AndroidJavaClass util = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
+        util.CallStatic("sendBitmapReq", currentActivity, bytes);
     }
 
     /// <summary>
     /// Title, summary and url reach the Java method in this order; keep it aligned with the Java
     /// signature.
     /// </summary>
-    void CallWeixinAndroidSendSessionReq(string title, string sammary, string url)
+    void CallWeixinAndroidSendSessionReq(string title, string summary, string url)
     {
-        AndroidJavaClass mainActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject currentActivity = mainActivity.GetStatic<AndroidJavaObject> ("currentActivity");
-        AndroidJavaClass _unityObject = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
-        _unityObject.CallStatic("sendSessionReq", currentActivity, title, sammary, url);
+        AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject> ("currentActivity");
+        AndroidJavaClass util = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
+        util.CallStatic("sendSessionReq", currentActivity, title, summary, url);
     }
 
-    void CallWeixinAndroidSendTimelineReq(string title, string sammary, string url)
+    void CallWeixinAndroidSendTimelineReq(string title, string summary, string url)
     {
-        AndroidJavaClass mainActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject currentActivity = mainActivity.GetStatic<AndroidJavaObject> ("currentActivity");
-        AndroidJavaClass _unityObject = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
-        _unityObject.CallStatic("sendTimelineReq", currentActivity, title, sammary, url);
+        AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject> ("currentActivity");
+        AndroidJavaClass util = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
+        util.CallStatic("sendTimelineReq", currentActivity, title, summary, url);
     }
 
     void CallQQAndroidShare(string title, string summary, string url, string image)
     {
-        AndroidJavaClass mainActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject currentActivity = mainActivity.GetStatic<AndroidJavaObject> ("currentActivity");
-        AndroidJavaClass _unityObject = new AndroidJavaClass("com.syrevio.sg.QQUtil");
-        _unityObject.CallStatic("share", currentActivity, title, summary, url, image);
+        AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject> ("currentActivity");
+        AndroidJavaClass util = new AndroidJavaClass("com.syrevio.sg.QQUtil");
+        util.CallStatic("share", currentActivity, title, summary, url, image);
     }
 }

@@ -51,8 +51,8 @@ public class DeviceUtility
     {
         try
         {
-            AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject context = jc.GetStatic<AndroidJavaObject>("currentActivity");
+            AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaObject context = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
             return context.Call<int>("GetBatteryLevel", new object[] { "battery" });
         }
         catch (Exception e)
@@ -85,26 +85,26 @@ public class DeviceUtility
 
     public static string CallAndroidGetIMEI()
     {
-        AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        AndroidJavaObject context = jc.GetStatic<AndroidJavaObject>("currentActivity");
-        AndroidJavaClass tc = new AndroidJavaClass("com.syrevio.sg.DeviceUtil");
+        AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        AndroidJavaObject context = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+        AndroidJavaClass deviceUtil = new AndroidJavaClass("com.syrevio.sg.DeviceUtil");
         // The Java helper gets the current activity as its only argument.
-        return tc.CallStatic<string>("getIMEI",new object[]{context});
+        return deviceUtil.CallStatic<string>("getIMEI",new object[]{context});
     }
 
     public static string CallAndroidGetMAC()
     {
-        AndroidJavaClass tc = new AndroidJavaClass("com.syrevio.sg.DeviceUtil");
-        return tc.CallStatic<string>("getMac" );
+        AndroidJavaClass deviceUtil = new AndroidJavaClass("com.syrevio.sg.DeviceUtil");
+        return deviceUtil.CallStatic<string>("getMac" );
     }
     
     public static void CallAndroidCopy2Clipboard(string content)
     {
-        AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        AndroidJavaObject context = jc.GetStatic<AndroidJavaObject>("currentActivity");
-        AndroidJavaClass tc = new AndroidJavaClass("com.syrevio.sg.DeviceUtil");
+        AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        AndroidJavaObject context = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+        AndroidJavaClass deviceUtil = new AndroidJavaClass("com.syrevio.sg.DeviceUtil");
         // Argument order must match the Java signature: the activity first, then the text.
-        tc.CallStatic("copy2Clipboard", new object[] { context , content });
+        deviceUtil.CallStatic("copy2Clipboard", new object[] { context , content });
     }
 
     [DllImport("__Internal")]

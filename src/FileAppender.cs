@@ -52,8 +52,8 @@ public class FileAppender : IAppender
             // through the catch.
             if (!Directory.Exists(_folder))
             {
-                DirectoryInfo isCreater = Directory.CreateDirectory(_folder);
-                if (isCreater == null)
+                DirectoryInfo directory = Directory.CreateDirectory(_folder);
+                if (directory == null)
                 {
                     return false;
                 }

@@ -76,15 +76,15 @@ public class TPTextureManager
     
     private Sprite[] LoadAllSprite(string path)
     {
-        UnityEngine.Object[] objs = UnityEngine.Resources.LoadAll(path);
+        UnityEngine.Object[] assets = UnityEngine.Resources.LoadAll(path);
         List<Sprite> sprites = new List<Sprite>();
-        for (int i = 0; i < objs.Length; i++)
+        for (int i = 0; i < assets.Length; i++)
         {
             // An exact type match is used because Resources.LoadAll on an atlas also returns the
             // source Texture2D along with its sprites.
-            if (objs[i].GetType() == typeof(Sprite))
+            if (assets[i].GetType() == typeof(Sprite))
             {
-                sprites.Add(objs[i] as Sprite);
+                sprites.Add(assets[i] as Sprite);
             }
         }
 

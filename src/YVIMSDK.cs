@@ -26,8 +26,8 @@ public class YVIMSDK : IIMSDK
 
         // Doubled braces stay literal in string.Format. For example, nick "Ann" and id "7" give
         // {"nickname":"Ann","uid":"7"}. Backslashes and quotes in the nick are escaped for JSON.
-        string user = "{{\"nickname\":\"{0}\",\"uid\":\"{1}\"}}";
-        string extend = string.Format(user, nick.Replace("\\", "\\\\").Replace("\"", "\\\""), userId);
+        string userFormat = "{{\"nickname\":\"{0}\",\"uid\":\"{1}\"}}";
+        string extend = string.Format(userFormat, nick.Replace("\\", "\\\\").Replace("\"", "\\\""), userId);
 
         MonoSingleton<YunVaImSDK>.instance.YunVaOnLogin(extend, "1", new string[1] { "0x001" }, 0, (ImThirdLoginResp thirdLogin) =>
         {
@@ -122,7 +122,7 @@ public class YVIMSDK : IIMSDK
         // The current file time, as a string, tags this playback request.
         string cookie = DateTime.Now.ToFileTime().ToString();
 
-        MonoSingleton<YunVaImSDK>.instance.RecordStartPlayRequest(filepath, "", cookie, data2 =>
+        MonoSingleton<YunVaImSDK>.instance.RecordStartPlayRequest(filepath, "", cookie, data =>
         {
         }
         );
@@ -133,10 +133,10 @@ public class YVIMSDK : IIMSDK
     {
         _log.Debug("RecordStartPlayUrl　" + url);
         string cookie = DateTime.Now.ToFileTime().ToString();
-        MonoSingleton<YunVaImSDK>.instance.RecordStartPlayRequest("", url, cookie, (data2) =>
+        MonoSingleton<YunVaImSDK>.instance.RecordStartPlayRequest("", url, cookie, (data) =>
         {
             //播放完毕后回调来判断是否播放成功
-            if (data2.result == 0)
+            if (data.result == 0)
             {
                 _log.Debug("URL播放成功" + url);
             }

@@ -323,7 +323,7 @@ public class RoomManager : SingletonMonoBehavior<RoomManager>
         // Room creation is two-step: after the platform confirms the room, the card-rule settings
         // are sent as a second request, and the waiting indicator stays up until the set-config
         // reply hides it.
-        SanGongGame.RoomSetConfigRequest req1 = new SanGongGame.RoomSetConfigRequest();
+        SanGongGame.RoomSetConfigRequest req = new SanGongGame.RoomSetConfigRequest();
         SanGongGame.GameConfigInfo info = new SanGongGame.GameConfigInfo();
         info.gameType = SanGongConfig.SanGongGameType;
         // Only the SanGong type takes the SanGong method and multiple; every other type is treated
@@ -339,8 +339,8 @@ public class RoomManager : SingletonMonoBehavior<RoomManager>
             info.multiple = SanGongConfig.MuShiMultiple;
             info.ghost = SanGongConfig.MuShiGhost;
         }
-        req1.gameConfigInfo = info;
-        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer((ushort)SanGongGameCmd.CMD_ROOM_SET_CONFIG_REQUEST_REQ, req1);
+        req.gameConfigInfo = info;
+        SingletonMonoBehavior<SocketService>.Instance.SendMessageToGameServer((ushort)SanGongGameCmd.CMD_ROOM_SET_CONFIG_REQUEST_REQ, req);
     }
 
     public void OnJoinRoomResp(RoomJoinResponse resp)

@@ -38,7 +38,7 @@ public class SocketService : SingletonMonoBehavior<SocketService>
 
     void Update()
     {
-        RunActioniInUnityLoop();
+        RunActionsInUnityLoop();
 
         //检测心跳
         // The client is closed but kept, so its Closed event still reaches the caller's callback.
@@ -137,7 +137,7 @@ public class SocketService : SingletonMonoBehavior<SocketService>
     /// <summary>
     /// 主线程 - 顺序执行主线程队列中的方法
     /// </summary>
-    private void RunActioniInUnityLoop()
+    private void RunActionsInUnityLoop()
     {
         // Receive threads block here while the queue runs. An action that queues another is run in
         // this same pass, because Count is read again on every iteration.

@@ -325,8 +325,8 @@ public class UserManager : SingletonMonoBehavior<UserManager>
         }
 
         string pUid = PlayerPrefs.GetString("PlatformUid");
-        string pRefleshToken = PlayerPrefs.GetString("PlatformRefreshToken");
-        SendVerifyUser(_platformSDK.GetName(), string.Empty, pUid, pRefleshToken);
+        string pRefreshToken = PlayerPrefs.GetString("PlatformRefreshToken");
+        SendVerifyUser(_platformSDK.GetName(), string.Empty, pUid, pRefreshToken);
     }
 
     public void SendVerifyUser(string platform, string token, string pUid, string pRefreshToken)

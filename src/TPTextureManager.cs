@@ -99,7 +99,7 @@ public class TPTextureManager
     /// <returns></returns>
     private Sprite LoadAtlasSprite(string spriteAtlasPath, string spriteName)
     {
-        Sprite sprite = FindSpriteFormBuffer(spriteAtlasPath, spriteName);
+        Sprite sprite = FindSpriteFromBuffer(spriteAtlasPath, spriteName);
 
         //先从缓存里面取，如果没有就加载一次
         if (sprite == null)
@@ -108,7 +108,7 @@ public class TPTextureManager
             {
                 Sprite[] sprites = LoadAllSprite(spriteAtlasPath);
                 m_pAtlasDic.Add(spriteAtlasPath, sprites);
-                sprite = SpriteFormAtlas(sprites, spriteName);
+                sprite = SpriteFromAtlas(sprites, spriteName);
             }
         }
 
@@ -127,12 +127,12 @@ public class TPTextureManager
         }
     }
 
-    private Sprite FindSpriteFormBuffer(string spriteAtlasPath, string spriteName)
+    private Sprite FindSpriteFromBuffer(string spriteAtlasPath, string spriteName)
     {
         if (m_pAtlasDic.ContainsKey(spriteAtlasPath))
         {
             Sprite[] sprites = m_pAtlasDic[spriteAtlasPath];
-            return SpriteFormAtlas(sprites, spriteName);
+            return SpriteFromAtlas(sprites, spriteName);
         }
 
         return null;
@@ -142,7 +142,7 @@ public class TPTextureManager
     /// This is a linear search by sprite name that returns the first match, or null when nothing
     /// matches.
     /// </summary>
-    private Sprite SpriteFormAtlas(Sprite[] atlas, string spriteName)
+    private Sprite SpriteFromAtlas(Sprite[] atlas, string spriteName)
     {
         for (int i = 0; i < atlas.Length; i++)
         {

@@ -82,8 +82,7 @@ public class JoinRoomUI : Dialog
             }
             else
             {
-                bool connect = SingletonMonoBehavior<UserManager>.Instance.ConnectToGameServer(_roomId);
-                if (!connect)
+                if (!SingletonMonoBehavior<UserManager>.Instance.ConnectToGameServer(_roomId))
                 {
                     // Connection could not start, so clear the input and drop the pending room.
                     OnResetClick();
@@ -139,8 +138,7 @@ public class JoinRoomUI : Dialog
                 return;
             }
 
-            bool connect = SingletonMonoBehavior<UserManager>.Instance.ConnectToGameServer(_roomId);
-            if (!connect)
+            if (!SingletonMonoBehavior<UserManager>.Instance.ConnectToGameServer(_roomId))
             {
                 OnResetClick();
                 _roomId = 0;

@@ -555,16 +555,14 @@ public static class SanGongConfig
     /// </summary>
     public static string GetWordText(SanGongGame.enGameType gameType,string word)
     {
-        string text = null;
         if (gameType == SanGongGame.enGameType.MUSHI_TYPE)
         {
-            text = GetMuShiWordText(word);
+            return GetMuShiWordText(word);
         }
         else
         {
-            text = GetSanGongWordText(word);
+            return GetSanGongWordText(word);
         }
-        return text;
     }
 
     /// <summary>
@@ -573,15 +571,13 @@ public static class SanGongConfig
     /// </summary>
     public static string GetWordSound(SanGongGame.enGameType gameType, string word)
     {
-        string text = null;
         if (gameType == SanGongGame.enGameType.MUSHI_TYPE)
         {
-            text = GetMuShiWordSound(word);
+            return GetMuShiWordSound(word);
         }
         else
         {
-            text = GetSanGongWordSound(word);
+            return GetSanGongWordSound(word);
         }
-        return text;
     }
 }

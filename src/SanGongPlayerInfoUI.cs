@@ -108,8 +108,7 @@ public class SanGongPlayerInfoUI : Dialog
             _genderGirl.SetActive(model.Gender == EPlayerGender.Women);
         }
 
-        int i;
-        for (i = 0; i < _magicCells.Length; i++)
+        for (int i = 0; i < _magicCells.Length; i++)
         {
             // Each cell receives its position index, which comes back through OnSelectedEvent.
             _magicCells[i].UpdateData(i);

@@ -40,8 +40,8 @@ public class SanGongAnnouncementUI : UIViewController
     /// Request and response command ids for the login-server channel. The response is matched by id
     /// in OnPlatfromSocketData.
     /// </summary>
-    private const ushort CMD_ANNOUNCEMENT_GET = 840;
-    private const ushort CMD_ANNOUNCEMENT_GET_RESPONSE = 841;
+    private const ushort CMD_ANNOUNCEMENT_GET = (ushort)PlatformCmd.CMD_ANNOUNCEMENT_GET_REQ;
+    private const ushort CMD_ANNOUNCEMENT_GET_RESPONSE = (ushort)PlatformCmd.CMD_ANNOUNCEMENT_GET_RESP;
 
     [SerializeField]
     private SanGongAnnouncementCell _templateCell;

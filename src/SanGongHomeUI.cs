@@ -83,7 +83,7 @@ public class SanGongHomeUI : UIViewController
 
             RoomCreateConfigRequest request = new RoomCreateConfigRequest();
             request.gameKindID = 184;
-            SocketService.Instance.SendMessageToGameServer(670, request);
+            SocketService.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_ROOM_CREATE_CONFIG_REQ, request);
         }
     }
 
@@ -119,7 +119,7 @@ public class SanGongHomeUI : UIViewController
 
             RoomCreateConfigRequest request = new RoomCreateConfigRequest();
             request.gameKindID = 184;
-            SocketService.Instance.SendMessageToGameServer(670, request);
+            SocketService.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_ROOM_CREATE_CONFIG_REQ, request);
         }
         else
         {
@@ -143,7 +143,7 @@ public class SanGongHomeUI : UIViewController
     /// </summary>
     public override void OnPlatfromSocketData(ushort cmd, IExtensible body)
     {
-        if (cmd == 680)
+        if (cmd == (ushort)PlatformCmd.CMD_PLAYER_TREASURE_CHANGE_PUSH)
         {
             // The cast uses "as", so a body of another type gives null, and reading deltaDiamond
             // then throws.

@@ -81,12 +81,12 @@ public class SanGongMailUI : UIViewController
         MailGetRequest request = new MailGetRequest();
         // Request 820 goes to the login server, and its reply arrives as 821 through
         // OnPlatfromSocketData.
-        SingletonMonoBehavior<SocketService>.Instance.SendMessageToLoginServer(820, request);
+        SingletonMonoBehavior<SocketService>.Instance.SendMessageToLoginServer((ushort)PlatformCmd.CMD_MAIL_GET_REQ, request);
     }
 
     public override void OnPlatfromSocketData(ushort cmd, IExtensible body)
     {
-        if (cmd == 821)
+        if (cmd == (ushort)PlatformCmd.CMD_MAIL_GET_RESP)
         {
             MailGetResponse sc = body as MailGetResponse;
             _mailItems = sc.mailItem.ToArray();

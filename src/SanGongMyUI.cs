@@ -143,7 +143,7 @@ public class SanGongMyUI : UIViewController
         // Push 680 carries the treasure totals. A negative delta is reported as a purchase of its
         // absolute value, for example a delta of -30 reports 30. The stored totals are narrowed to
         // int.
-        if (cmd == 680)
+        if (cmd == (ushort)PlatformCmd.CMD_PLAYER_TREASURE_CHANGE_PUSH)
         {
             var sc = body as PlayerTreasureChangePush;
             if (sc.deltaDiamond < 0)

@@ -171,13 +171,13 @@ public class SanGongOperateUI : Dialog
                     room.GetWhoTurnChairID() == myPlayer.ChairId)
                 {
                     string file = string.Empty;
-                    // The banker check comes first, so a banker at 13 or above gets the "bi"
-                    // sprite rather than "kai". Anything below 13 gets "guo".
-                    if (room.BankerChairId == myPlayer.ChairId && (int)(myPlayer.MuShiRuleType) >= 13)
+                    // The banker check comes first, so a banker at TianGong8 or above gets the "bi"
+                    // sprite rather than "kai". Anything below TianGong8 gets "guo".
+                    if (room.BankerChairId == myPlayer.ChairId && (int)(myPlayer.MuShiRuleType) >= (int)SanGongGame.PbMuShiRuleType.TianGong8)
                     {
                         file = "sangong_battle_bi";
                     }
-                    else if ((int)(myPlayer.MuShiRuleType) >= 13)
+                    else if ((int)(myPlayer.MuShiRuleType) >= (int)SanGongGame.PbMuShiRuleType.TianGong8)
                     {
                         file = "sangong_battle_kai";
                     }
@@ -189,11 +189,12 @@ public class SanGongOperateUI : Dialog
                     _mushiPassImage.sprite = SingletonMonoBehavior<Game>.Instance.TextureManager.LoadCommon(file);
 
                     _muShiNode.SetActive(true);
-                    // The turn operator value is read as bit flags: 8 shows pass, 4 shows bu, 16
-                    // shows cuo. Example: 12 shows pass and bu but hides cuo.
-                    _muShiPassObj.SetActive((8u == (room.GetWhoTurnOperator() & 8u)));
-                    _muShiBuObj.SetActive((4u == (room.GetWhoTurnOperator() & 4u)));
-                    _muShiCuoObj.SetActive((16u == (room.GetWhoTurnOperator() & 16u)));
+                    // The turn operator value is read as enMuShiOperator bits: PASS (8) shows pass,
+                    // BU_PAI (4) shows bu, CUO_PAI (16) shows cuo. Example: 12 shows pass and bu but
+                    // hides cuo.
+                    _muShiPassObj.SetActive(((uint)SanGongGame.enMuShiOperator.PASS == (room.GetWhoTurnOperator() & (uint)SanGongGame.enMuShiOperator.PASS)));
+                    _muShiBuObj.SetActive(((uint)SanGongGame.enMuShiOperator.BU_PAI == (room.GetWhoTurnOperator() & (uint)SanGongGame.enMuShiOperator.BU_PAI)));
+                    _muShiCuoObj.SetActive(((uint)SanGongGame.enMuShiOperator.CUO_PAI == (room.GetWhoTurnOperator() & (uint)SanGongGame.enMuShiOperator.CUO_PAI)));
                 }
                 break;
         }

@@ -55,7 +55,7 @@ public class SanGongRecordUI : UIViewController
         // The game kind and command numbers must match what the login server expects for this
         // query.
         request.kindId = 184;
-        SingletonMonoBehavior<SocketService>.Instance.SendMessageToLoginServer(800,
+        SingletonMonoBehavior<SocketService>.Instance.SendMessageToLoginServer((ushort)PlatformCmd.CMD_HISTORY_USER_ROOM_GET_REQ,
                                                                                request);
     }
 
@@ -155,17 +155,17 @@ public class SanGongRecordUI : UIViewController
     {
         // 810 pushes new totals, each 801 adds one room record, and 804 ends the sequence, hides
         // the waiting dialog and rebuilds the list.
-        if (cmd == 810)
+        if (cmd == (ushort)PlatformCmd.CMD_RECORD_OVERVIEW_PUSH)
         {
             RecordOverviewPush recordOverviewPush = body as RecordOverviewPush;
             UpdateOverview(recordOverviewPush.recordOverview);
         }
-        else if (cmd == 801)
+        else if (cmd == (ushort)PlatformCmd.CMD_HISTORY_USER_ROOM_GET_RESP)
         {
             HistoryUserRoomGetResponse historyUserRoomGetResponse = body as HistoryUserRoomGetResponse;
             _roomGameRecords.Add(historyUserRoomGetResponse.roomRecords);                              // 玩家游戏房间记录
         }
-        else if (cmd == 804)
+        else if (cmd == (ushort)PlatformCmd.CMD_HISTORY_USER_ROOM_SEND_FINISH)
         {
             SingletonMonoBehavior<UIController>.Instance.HideWaiting();
             UpdateData();

@@ -35,7 +35,7 @@ public class OptionsUI : Dialog
         OnButtonSound(GlobalSetting.isSoundOpen);
         OnButtonMusic(GlobalSetting.isMusicOpen);
 
-        LoadPrefs("SanGongLanguage", _languageToggles);
+        LoadPrefs(SanGongConfig.SANGONG_LANGUAGE, _languageToggles);
     }
 
     /// <summary>
@@ -104,6 +104,6 @@ public class OptionsUI : Dialog
         // The toggle index maps directly onto enLanguageType, so toggle order must match the enum
         // order.
         SanGongConfig.EnLanguage = (enLanguageType)idx;
-        PlayerPrefs.SetInt("SanGongLanguage", idx);
+        PlayerPrefs.SetInt(SanGongConfig.SANGONG_LANGUAGE, idx);
     }
 }

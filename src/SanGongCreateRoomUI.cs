@@ -199,29 +199,29 @@ public class SanGongCreateRoomUI : Dialog
     private void Reset()
     {
         // GameType
-        SanGongConfig.SanGongGameType = _gameTypes[LoadPrefs("SangGongGameType")];
+        SanGongConfig.SanGongGameType = _gameTypes[LoadPrefs(SanGongConfig.SANGONG_GAME_TYPE)];
         // Saved indices are used directly as array indexes. A stored value outside an array's
         // range throws IndexOutOfRangeException. OnGameTypeChanged also restores the round and the
         // cost text for the chosen variant.
-        OnGameTypeChanged(LoadPrefs("SangGongGameType"));
+        OnGameTypeChanged(LoadPrefs(SanGongConfig.SANGONG_GAME_TYPE));
 
-        SanGongConfig.SanGongPlayingMethod = _rules[LoadPrefs("SanGongRule")];
-        OnRuleToggleChanged(LoadPrefs("SanGongRule"));
+        SanGongConfig.SanGongPlayingMethod = _rules[LoadPrefs(SanGongConfig.SANGONG_RULE)];
+        OnRuleToggleChanged(LoadPrefs(SanGongConfig.SANGONG_RULE));
 
-        SanGongConfig.SanGongMultiple = _multiples[LoadPrefs("SanGongMultiple")];
-        OnMultipleToggleChanged(LoadPrefs("SanGongMultiple"));
+        SanGongConfig.SanGongMultiple = _multiples[LoadPrefs(SanGongConfig.SANGONG_MULIPLE)];
+        OnMultipleToggleChanged(LoadPrefs(SanGongConfig.SANGONG_MULIPLE));
 
         // MuShi
-        SanGongConfig.MuShiPlayingMethod = _muShiRules[LoadPrefs("MuShiRule")];
-        OnMuShiRuleToggleChanged(LoadPrefs("MuShiRule"));
+        SanGongConfig.MuShiPlayingMethod = _muShiRules[LoadPrefs(SanGongConfig.MUSHI_RULE)];
+        OnMuShiRuleToggleChanged(LoadPrefs(SanGongConfig.MUSHI_RULE));
 
-        SanGongConfig.MuShiMultiple = _muShiMultiples[LoadPrefs("MuShiMultiple")];
-        OnMuShiMultipleToggleChanged(LoadPrefs("MuShiMultiple"));
+        SanGongConfig.MuShiMultiple = _muShiMultiples[LoadPrefs(SanGongConfig.MUSHI_MULIPLE)];
+        OnMuShiMultipleToggleChanged(LoadPrefs(SanGongConfig.MUSHI_MULIPLE));
 
         // Any stored value other than 1 maps to index 0, the two-ghost entry. The toggle shows the
         // same choice.
-        SanGongConfig.MuShiGhost = _muShiKingNums[PlayerPrefs.GetInt("MuShiKingNum") == 1 ? 1 : 0];
-        _muShiGhostToggle.isOn = PlayerPrefs.GetInt("MuShiKingNum") == 1;
+        SanGongConfig.MuShiGhost = _muShiKingNums[PlayerPrefs.GetInt(SanGongConfig.MUSHI_KING_NUM) == 1 ? 1 : 0];
+        _muShiGhostToggle.isOn = PlayerPrefs.GetInt(SanGongConfig.MUSHI_KING_NUM) == 1;
     }
 
     /// <summary>
@@ -267,12 +267,12 @@ public class SanGongCreateRoomUI : Dialog
         }
 
         SanGongConfig.SanGongGameType = _gameTypes[value];
-        PlayerPrefs.SetInt("SangGongGameType", value);
+        PlayerPrefs.SetInt(SanGongConfig.SANGONG_GAME_TYPE, value);
 
         // Each variant keeps its own saved round. Switching type restores that variant's round and
         // refreshes maxRound and the cost text.
-        int round = LoadPrefs("SanGongRound");
-        int muShiRound = LoadPrefs("MuShiRound");
+        int round = LoadPrefs(SanGongConfig.SANGONG_ROUND);
+        int muShiRound = LoadPrefs(SanGongConfig.MUSHI_ROUND);
 
         if (SanGongConfig.SanGongGameType == SanGongGame.enGameType.SANGONG_TYPE)
         {
@@ -306,7 +306,7 @@ public class SanGongCreateRoomUI : Dialog
         // The cost text reads, for example, "x4" for a cost of 4.
         _diamondText.text = "x" + GetRoundDiamond(_rounds[value]).ToString();
 
-        PlayerPrefs.SetInt("SanGongRound", value);
+        PlayerPrefs.SetInt(SanGongConfig.SANGONG_ROUND, value);
     }
 
     /// <summary>
@@ -325,7 +325,7 @@ public class SanGongCreateRoomUI : Dialog
 
         SanGongConfig.SanGongPlayingMethod = _rules[value];
 
-        PlayerPrefs.SetInt("SanGongRule", value);
+        PlayerPrefs.SetInt(SanGongConfig.SANGONG_RULE, value);
     }
 
     /// <summary>
@@ -350,7 +350,7 @@ public class SanGongCreateRoomUI : Dialog
 
         SanGongConfig.SanGongMultiple = _multiples[value];
 
-        PlayerPrefs.SetInt("SanGongMultiple", value);
+        PlayerPrefs.SetInt(SanGongConfig.SANGONG_MULIPLE, value);
     }
 
     /// <summary>
@@ -370,7 +370,7 @@ public class SanGongCreateRoomUI : Dialog
         GlobalSetting.maxRound = _rounds[value];
         _diamondText.text = "x" + GetRoundDiamond(_rounds[value]).ToString();
 
-        PlayerPrefs.SetInt("MuShiRound", value);
+        PlayerPrefs.SetInt(SanGongConfig.MUSHI_ROUND, value);
     }
 
     /// <summary>
@@ -393,7 +393,7 @@ public class SanGongCreateRoomUI : Dialog
 
         SanGongConfig.MuShiPlayingMethod = _muShiRules[value];
 
-        PlayerPrefs.SetInt("MuShiRule", value);
+        PlayerPrefs.SetInt(SanGongConfig.MUSHI_RULE, value);
     }
 
     /// <summary>
@@ -416,7 +416,7 @@ public class SanGongCreateRoomUI : Dialog
 
         SanGongConfig.MuShiMultiple = _multiples[value];
 
-        PlayerPrefs.SetInt("MuShiMultiple", value);
+        PlayerPrefs.SetInt(SanGongConfig.MUSHI_MULIPLE, value);
     }
 
     /// <summary>
@@ -428,7 +428,7 @@ public class SanGongCreateRoomUI : Dialog
         // saved for Reset.
         SanGongConfig.MuShiGhost = _muShiKingNums[_muShiGhostToggle.isOn ? 1 : 0];
 
-        PlayerPrefs.SetInt("MuShiKingNum", _muShiGhostToggle.isOn ? 1 : 0);
+        PlayerPrefs.SetInt(SanGongConfig.MUSHI_KING_NUM, _muShiGhostToggle.isOn ? 1 : 0);
     }
 
     /// <summary>

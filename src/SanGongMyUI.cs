@@ -59,7 +59,7 @@ public class SanGongMyUI : UIViewController
         _diamondText.text = GlobalData.myModel.Diamond.ToString();
         SingletonMonoBehavior<UIController>.Instance.LoadImage(_avatarImage, GlobalData.myModel.Avatar);
 
-        LoadPrefs("SanGongLanguage", _languageToggles);
+        LoadPrefs(SanGongConfig.SANGONG_LANGUAGE, _languageToggles);
     }
 
     /// <summary>
@@ -120,7 +120,7 @@ public class SanGongMyUI : UIViewController
         // The toggle index is cast directly to enLanguageType, so toggle order must match the enum
         // values.
         SanGongConfig.EnLanguage = (enLanguageType)idx;
-        PlayerPrefs.SetInt("SanGongLanguage", idx);
+        PlayerPrefs.SetInt(SanGongConfig.SANGONG_LANGUAGE, idx);
     }
 
     public void OnAboutClick()

@@ -19,8 +19,7 @@ public class LoginUI : UIViewController
     /// </summary>
     private void Start()
     {
-        SingletonMonoBehavior<UserManager>.Instance.OnGameVersionInfoEvent +=
-        new System.Action<GetGameVersionInfoResponse>(OnUmGameVersionInfoEvent);
+        SingletonMonoBehavior<UserManager>.Instance.OnGameVersionInfoEvent += OnUmGameVersionInfoEvent;
 
         SingletonMonoBehavior<UserManager>.Instance.ConnectIfNeed();
     }

@@ -16,11 +16,11 @@ public class AlertUI : Dialog
     private System.Action _cancelCallback;
     private EAlert _type = EAlert.OkAndCancel;
 
-    public void Init(string title, string content, System.Action callback = null, EAlert tpye = EAlert.Ok, System.Action cancelCallback = null)
+    public void Init(string title, string content, System.Action callback = null, EAlert type = EAlert.Ok, System.Action cancelCallback = null)
     {
         _titleText.text = title;
         _contentText.text = content;
-        _type = tpye;
+        _type = type;
         _callback = callback;
         _cancelCallback = cancelCallback;
         if (_type == EAlert.Ok)

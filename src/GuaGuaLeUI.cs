@@ -13,10 +13,10 @@ public class GuaGuaLeUI : Dialog,IPointerDownHandler , IPointerUpHandler, IPoint
 
     private float _lastClickTime = 0f;
 
-    public void SetGglCallback(Action<bool> ac) {
+    public void SetGglCallback(Action<bool> callback) {
         // += adds to any callback already set, so repeated calls make the reveal fire each added
         // handler.
-        _ggl.OnOpened += ac;
+        _ggl.OnOpened += callback;
     }
 
     public void ResetAndOpen() {
@@ -25,9 +25,9 @@ public class GuaGuaLeUI : Dialog,IPointerDownHandler , IPointerUpHandler, IPoint
     }
 
    
-    public void UpdateData(Sprite spr)
+    public void UpdateData(Sprite sprite)
     {
-        _pokerImage.sprite = spr;
+        _pokerImage.sprite = sprite;
     }
 
     public void OnPointerDown(UnityEngine.EventSystems.PointerEventData data) {

@@ -59,15 +59,15 @@ public class RoundRecordUI : ScrollButton
         }
 
         
-        RoomRoundRecord tmpRecord = record.roundRecord[index];
-        this._time.text = tmpRecord.roundStartTime;
-        for (int i = 0; i < tmpRecord.roundScore.Count; i++)
+        RoomRoundRecord roundRecord = record.roundRecord[index];
+        this._time.text = roundRecord.roundStartTime;
+        for (int i = 0; i < roundRecord.roundScore.Count; i++)
         {//遍历当局得分
             if (i >= this._playerNames.Length)
             {//只能显示已经编排的预制体内容
                 return;
             }
-            PlayerRoundScoreInfo info = tmpRecord.roundScore[i];
+            PlayerRoundScoreInfo info = roundRecord.roundScore[i];
             // Every playerId in the round must be a key in names, otherwise the dictionary lookup
             // throws.
             this._playerNames[i].text = names[info.playerId];//目测按照互动平台的规则 服务器不会给我们转发名字

@@ -42,9 +42,9 @@ public class SanGongChatCellImage : SanGongChatCellBase
     [SerializeField]
     private Image _image;
 
-    public void UpdateData(Sprite spr)
+    public void UpdateData(Sprite sprite)
     {
-        _image.sprite = spr;
+        _image.sprite = sprite;
     }
 }
 
@@ -295,7 +295,7 @@ public class SanGongChatUI : MonoBehaviour
         AdjuestContentHeight();
     }
 
-    public void AppendImageCell(bool isSelf, string avatar, Sprite spr)
+    public void AppendImageCell(bool isSelf, string avatar, Sprite sprite)
     {
         SanGongChatCellImage cell = null;
         if (isSelf)
@@ -308,7 +308,7 @@ public class SanGongChatUI : MonoBehaviour
         }
         cell.gameObject.SetActive(true);
         cell.transform.SetParent(_rootTransform, false);
-        cell.UpdateData(spr);
+        cell.UpdateData(sprite);
         cell.UpdateAvatar(avatar);
         cell.OnSelectedEvent += OnCellSelected;
         _chatCells.Add(cell);
@@ -339,16 +339,16 @@ public class SanGongChatUI : MonoBehaviour
     {
         if (cell.GetType() == typeof(SanGongChatCellText))
         {
-            var newCell = cell as SanGongChatCellText;
-            _inputField.text = newCell.Message;
+            var textCell = cell as SanGongChatCellText;
+            _inputField.text = textCell.Message;
         }
         else if (cell.GetType() == typeof(SanGongChatCellVoice))
         {
-            var newCell = cell as SanGongChatCellVoice;
-            newCell.PlayAnimation();
+            var voiceCell = cell as SanGongChatCellVoice;
+            voiceCell.PlayAnimation();
             if(_onPlayVoiceEvent != null)
             {
-                _onPlayVoiceEvent.Invoke(newCell.Url);
+                _onPlayVoiceEvent.Invoke(voiceCell.Url);
             }
         }
     }

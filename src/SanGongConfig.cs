@@ -375,10 +375,10 @@ public static class SanGongConfig
     {
         if (_ruleSounds.ContainsKey(ruleType))
         {
-            System.Random rd = new System.Random();
+            System.Random random = new System.Random();
             // The upper bound of Next is exclusive. With one file per entry the range is Next(0,
             // 0), which always returns 0.
-            int index = rd.Next(0, _ruleSounds[ruleType].Length-1);
+            int index = random.Next(0, _ruleSounds[ruleType].Length-1);
             return _soundFolderNames[_enLanguage]+ _ruleSounds[ruleType][index];
         }
         return null;
@@ -388,10 +388,10 @@ public static class SanGongConfig
     {
         if (_muShiRuleSounds.ContainsKey(ruleType))
         {
-            System.Random rd = new System.Random();
+            System.Random random = new System.Random();
             // Same selection as the SanGong rule sound; with the single-entry arrays the index is
             // always 0.
-            int index = rd.Next(0, _muShiRuleSounds[ruleType].Length - 1);
+            int index = random.Next(0, _muShiRuleSounds[ruleType].Length - 1);
             return _soundFolderNames[_enLanguage] + _muShiRuleSounds[ruleType][index];
         }
         return null;
@@ -410,9 +410,9 @@ public static class SanGongConfig
         }
         else if (opt == SanGongGame.enMuShiOperator.CUO_PAI)
         {
-            System.Random rd = new System.Random();
+            System.Random random = new System.Random();
             // Next(0, 2) yields 0 or 1, so each of the two recordings is chosen with equal chance.
-            int index = rd.Next(0, 2);
+            int index = random.Next(0, 2);
             if (index == 0)
             {
                 return _soundFolderNames[_enLanguage] + "A023.cuopai1";

@@ -88,8 +88,8 @@ public class SanGongMailUI : UIViewController
     {
         if (cmd == (ushort)PlatformCmd.CMD_MAIL_GET_RESP)
         {
-            MailGetResponse sc = body as MailGetResponse;
-            _mailItems = sc.mailItem.ToArray();
+            MailGetResponse response = body as MailGetResponse;
+            _mailItems = response.mailItem.ToArray();
             UpdateData();
         }
     }

@@ -65,14 +65,14 @@ public class SanGongMenuUI : MonoBehaviour
     /// <summary>
     /// 打开
     /// </summary>
-    public void Open(bool Disband)
+    public void Open(bool disband)
     {
         _bgObj.SetActive(true);
         _optObj.SetActive(true);
 
         // Exactly one of the disband and leave options is shown, chosen by the caller.
-        _optDisbandObj.SetActive(Disband);
-        _optLeaveObj.SetActive(!Disband);
+        _optDisbandObj.SetActive(disband);
+        _optLeaveObj.SetActive(!disband);
 
         // Only the SanGong rule panel is hidden here, while Close hides both rule panels.
         _ruleObj.SetActive(false);

@@ -68,20 +68,20 @@ public class SanGongMyUI : UIViewController
     /// </summary>
     private int LoadPrefs(string key, Toggle[] toggles)
     {
-        int defaultIdx = 0;
+        int selectedIdx = 0;
         if (PlayerPrefs.HasKey(key))
         {
-            defaultIdx = PlayerPrefs.GetInt(key);
+            selectedIdx = PlayerPrefs.GetInt(key);
         }
         for (int i = 0; i < toggles.Length; ++i)
         {
-            if (i != defaultIdx)
+            if (i != selectedIdx)
             {
                 toggles[i].isOn = false;
             }
         }
-        toggles[defaultIdx].isOn = true;
-        return defaultIdx;
+        toggles[selectedIdx].isOn = true;
+        return selectedIdx;
     }
 
     public void OnTreasureClick()
@@ -145,13 +145,13 @@ public class SanGongMyUI : UIViewController
         // int.
         if (cmd == (ushort)PlatformCmd.CMD_PLAYER_TREASURE_CHANGE_PUSH)
         {
-            var sc = body as PlayerTreasureChangePush;
-            if (sc.deltaDiamond < 0)
+            var push = body as PlayerTreasureChangePush;
+            if (push.deltaDiamond < 0)
             {
-                StatisticalSDK.SendPurchase(-1 * sc.deltaDiamond);
+                StatisticalSDK.SendPurchase(-1 * push.deltaDiamond);
             }
-            GlobalData.myModel.Diamond = (int)sc.currentDiamond;
-            GlobalData.myModel.Gold = (int)sc.currentGold;
+            GlobalData.myModel.Diamond = (int)push.currentDiamond;
+            GlobalData.myModel.Gold = (int)push.currentGold;
             _diamondText.text = GlobalData.myModel.Diamond.ToString();
         }
     }

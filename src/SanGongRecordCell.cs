@@ -45,15 +45,15 @@ public class SanGongRecordCell : MonoBehaviour
         // Convert.ToDateTime parses with the current culture and throws FormatException on an
         // unparsable string.
         DateTime dt = Convert.ToDateTime(time);
-        string month, day, hour, minu;
+        string month, day, hour, minute;
         month = dt.Month.ToString();
         day = dt.Day.ToString();
         hour = dt.Hour.ToString();
-        minu = dt.Minute.ToString("00");
+        minute = dt.Minute.ToString("00");
 
         _titleLbl.text = title;
         // Minutes are zero-padded, so 9:05 shows as "9:05".
-        _timeLbl.text = hour + ":" + minu;
+        _timeLbl.text = hour + ":" + minute;
         _timeLblMonth.text = month + "月";
         _timeLblDay.text = day;
         for (int i = 0; i < playerInfoData.Count; ++i)

@@ -70,8 +70,8 @@ public class SanGongRoomResultUI : Dialog
 
     private void ShareImageToWeixinMessage(byte[] bytes)
     {
-        IShareSDK ishare = ShareSDKHelper.CreateShareSDK();
-        ishare.ShareImageToWeixinMessage(bytes);
+        IShareSDK shareSDK = ShareSDKHelper.CreateShareSDK();
+        shareSDK.ShareImageToWeixinMessage(bytes);
         _shareBtn.SetEnable(true);
     }
 }

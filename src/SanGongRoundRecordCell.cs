@@ -44,18 +44,18 @@ public class SanGongRoundRecordCell : MonoBehaviour
 
         // Throws FormatException if the round start time cannot be parsed in the current culture.
         DateTime dt = Convert.ToDateTime(time);
-        string month, day, hour, minu, sec;
+        string month, day, hour, minute, second;
         month = dt.Month.ToString();
         day = dt.Day.ToString();
         hour = dt.Hour.ToString();
-        minu = dt.Minute.ToString();
-        sec = dt.Second.ToString();
+        minute = dt.Minute.ToString();
+        second = dt.Second.ToString();
 
         _titleLbl.text = title;
         _timeLblMonth.text = month + "月";
         _timeLblDay.text = day;
         // Parts are not zero-padded, so 14:03:07 shows as "14:3:7".
-        _timeLbl.text = hour + ":" + minu + ":" + sec;
+        _timeLbl.text = hour + ":" + minute + ":" + second;
         for (int i = 0; i < playerInfoData.Count; ++i)
         {
             _playerInfo[i].UpdateData(playerInfoData[i]);

@@ -48,14 +48,14 @@ public class SanGongSameIPUI: Dialog
         string content = string.Empty;
         if (sameDic.Count > 0)
         {
-            string name = string.Empty;
+            string names = string.Empty;
             foreach (var item in sameDic)
             {
                 // Every name gets a leading separator, and Substring(1) strips the first one; for
                 // players A and B this gives "A，B".
-                name += "，" + item.Value.PlayerName;
+                names += "，" + item.Value.PlayerName;
             }
-            content = string.Format("玩家：{0}为同一IP地址", name.Substring(1));
+            content = string.Format("玩家：{0}为同一IP地址", names.Substring(1));
         }
 
         return content;

@@ -52,9 +52,9 @@ public class UIController : SingletonMonoBehavior<UIController>
     /// Every call reinitialises the single shared AlertUI, so a second alert replaces the text and
     /// callbacks of one that is still open.
     /// </summary>
-    public void Alert(string title, string content, System.Action callback, EAlert tpye = EAlert.Ok, System.Action cancelCallback = null)
+    public void Alert(string title, string content, System.Action callback, EAlert type = EAlert.Ok, System.Action cancelCallback = null)
     {
-        _alertUI.Init(title, content, callback, tpye, cancelCallback);
+        _alertUI.Init(title, content, callback, type, cancelCallback);
         _alertUI.Open();
     }
 

@@ -56,10 +56,10 @@ public class GuaGuaLe : MonoBehaviour {
     /// Returns zero when the point misses the rectangle; OnMouseMove treats a zero start as "no
     /// stroke in progress".
     /// </summary>
-    Vector2 ConvertSceneToUI(Vector3 posi) {
-        Vector2 _localPos;
-        if (RectTransformUtility.ScreenPointToLocalPointInRectangle(_rectTransform, posi, Camera.main, out _localPos)) {
-            return _localPos;
+    Vector2 ConvertSceneToUI(Vector3 screenPosition) {
+        Vector2 localPos;
+        if (RectTransformUtility.ScreenPointToLocalPointInRectangle(_rectTransform, screenPosition, Camera.main, out localPos)) {
+            return localPos;
         }
         else {
             return Vector2.zero;
@@ -242,61 +242,62 @@ public class GuaGuaLe : MonoBehaviour {
     }
 
     /// <summary>
-    /// Bresenham line: it steps along the longer axis `a` times, and the error term s decides when
-    /// to also step the shorter axis. A brush disc is stamped at every point, including the start.
+    /// Bresenham line: it steps along the longer axis `majorLength` times, and the error term
+    /// decides when to also step the shorter axis. A brush disc is stamped at every point, including
+    /// the start.
     /// </summary>
     void GGBHam(int xstart, int ystart, int xend, int yend, int step)
     {
-        int ax, bx;
-        int I, S1, S2, E;
-        int W, H;
-        int U, V;
-        int a, s;
-        int Brush_Scale = brushScale / 2;
+        int x, y;
+        int straightStepX, signX, straightStepY, minorLength;
+        int diagonalStepX, diagonalStepY;
+        int dx, dy;
+        int majorLength, error;
+        int brushRadius = brushScale / 2;
 
-        U = xend - xstart;
-        V = yend - ystart;
-        S1 = sgn(U);
-        S2 = sgn(V);
+        dx = xend - xstart;
+        dy = yend - ystart;
+        signX = sgn(dx);
+        straightStepY = sgn(dy);
 
-        if (U < 0)
-            U = -U;
-        if (V < 0)
-            V = -V;
-        if (U > V) {
-            I = S1;
-            W = S1;
-            H = S2;
-            S2 = 0;
-            E = V;
-            a = U;
+        if (dx < 0)
+            dx = -dx;
+        if (dy < 0)
+            dy = -dy;
+        if (dx > dy) {
+            straightStepX = signX;
+            diagonalStepX = signX;
+            diagonalStepY = straightStepY;
+            straightStepY = 0;
+            minorLength = dy;
+            majorLength = dx;
         } else {
-            I = 0;
-            W = S1;
-            H = S2;
-            E = U;
-            a = V;
+            straightStepX = 0;
+            diagonalStepX = signX;
+            diagonalStepY = straightStepY;
+            minorLength = dx;
+            majorLength = dy;
         }
 
-        ax = xstart;
-        bx = ystart;
+        x = xstart;
+        y = ystart;
 
-        s = a / 2;
+        error = majorLength / 2;
 
-        DrawBrushPoint(ax, bx, Brush_Scale, step);
+        DrawBrushPoint(x, y, brushRadius, step);
 
-        for (int i = 0; i < a; i++) {
-            s -= E;
-            if (s < 0) {
-                s += a;
-                ax += W;
-                bx += H;
+        for (int i = 0; i < majorLength; i++) {
+            error -= minorLength;
+            if (error < 0) {
+                error += majorLength;
+                x += diagonalStepX;
+                y += diagonalStepY;
             } else {
-                ax += I;
-                bx += S2;
+                x += straightStepX;
+                y += straightStepY;
             }
 
-            DrawBrushPoint(ax, bx, Brush_Scale, step);
+            DrawBrushPoint(x, y, brushRadius, step);
         }
     }
 }

@@ -42,7 +42,7 @@ public class MenuUI : MonoBehaviour
         _menuNode.SetActive(true);
         // Buttons are placed at 0, 60, 120 and 180 degrees. The angle stops growing after the
         // BUTTON_COUNT-th button, so any extra buttons share the last angle.
-        int curDegree = 0;
+        int curDegree = BEGIN_DEGREE;
         for (int i = 0; i < _buttonList.Count; i++)
         {
             Quaternion rotation = Quaternion.AngleAxis(curDegree, Vector3.forward);
@@ -79,7 +79,7 @@ public class MenuUI : MonoBehaviour
     private void Close()
     {
         _lock = true;
-        int curDegree = 0;
+        int curDegree = BEGIN_DEGREE;
         for (int i = 0; i < _buttonList.Count; i++)
         {
             Quaternion rotation = Quaternion.AngleAxis(curDegree, Vector3.forward);

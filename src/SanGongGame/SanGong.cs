@@ -56,9 +56,7 @@ namespace SanGongGame
 			{
 				// Same toggle rule as in the Runner messages: only a change of state acts, and
 				// turning it on while absent stores NONE.
-				bool shouldSet = value == (_mushiOperator == null);
-
-				if (shouldSet)
+				if (value == (_mushiOperator == null))
 					_mushiOperator = value ? mushiOperator : default(enMuShiOperator?);
 			}
 		}
@@ -81,9 +79,7 @@ namespace SanGongGame
 			get { return _sanGongOperator != null; }
 			set
 			{
-				bool shouldSet = value == (_sanGongOperator == null);
-
-				if (shouldSet)
+				if (value == (_sanGongOperator == null))
 					_sanGongOperator = value ? sanGongOperator : default(enSanGongOperator?);
 			}
 		}
@@ -138,9 +134,7 @@ namespace SanGongGame
 			get { return _sangongOpenCardSurplusTime != null; }
 			set
 			{
-				bool shouldSet = value == (_sangongOpenCardSurplusTime == null);
-
-				if (shouldSet)
+				if (value == (_sangongOpenCardSurplusTime == null))
 					_sangongOpenCardSurplusTime = value ? sangongOpenCardSurplusTime : default(uint?);
 			}
 		}

@@ -22,8 +22,7 @@ namespace Model
 
         public bool ExistPlayer(UInt64 playerId)
         {
-            var result = _players.Exists(p => playerId == p.PlayerId);
-            return result;
+            return _players.Exists(p => playerId == p.PlayerId);
         }
 
         public PlayerModel GetPlayer(UInt64 playerId)

@@ -32,9 +32,7 @@ namespace Platform
         /// </summary>
         public override bool IsInstalledWeixin()
         {
-            bool flag;
-            flag = CallAndroidIsInstalledWeixin();
-            return flag;
+            return CallAndroidIsInstalledWeixin();
         }
 
         /// <summary>

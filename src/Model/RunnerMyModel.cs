@@ -22,9 +22,9 @@ namespace Model
         /// </summary>
         public RunnerMyModel(PlayerModel model)
         {
-            Type t = typeof(PlayerModel);
+            Type modelType = typeof(PlayerModel);
 
-            PropertyInfo[] basePropertys = t.GetProperties();
+            PropertyInfo[] basePropertys = modelType.GetProperties();
 
             foreach (PropertyInfo prop in basePropertys)
             {

@@ -20,8 +20,8 @@ namespace Base
         /// </summary>
         public static string CallAndroidGetPackageSignatures()
         {
-            AndroidJavaClass _unityObject = new AndroidJavaClass("com.syrevio.sg.SignaturesUtil");
-            return _unityObject.CallStatic<string>("getPackageSignatures");
+            AndroidJavaClass signaturesUtilClass = new AndroidJavaClass("com.syrevio.sg.SignaturesUtil");
+            return signaturesUtilClass.CallStatic<string>("getPackageSignatures");
         }
     }
 }

@@ -48,10 +48,10 @@ namespace Platform
         #region android
         bool  CallAndroidIsInstalledWeixin()
         {
-            AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject context = jc.GetStatic<AndroidJavaObject>("currentActivity");
-            AndroidJavaClass tc = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
-            return tc.CallStatic<bool>("installedWeixin");
+            AndroidJavaClass unityPlayerClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaObject context = unityPlayerClass.GetStatic<AndroidJavaObject>("currentActivity");
+            AndroidJavaClass weixinUtilClass = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
+            return weixinUtilClass.CallStatic<bool>("installedWeixin");
         }
         #endregion
 
@@ -68,11 +68,11 @@ namespace Platform
         #region android
         public void CallAndroidSendAuthRequest()
         {
-            AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject context = jc.GetStatic<AndroidJavaObject>("currentActivity");
-            AndroidJavaClass tc = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
+            AndroidJavaClass unityPlayerClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaObject context = unityPlayerClass.GetStatic<AndroidJavaObject>("currentActivity");
+            AndroidJavaClass weixinUtilClass = new AndroidJavaClass("com.syrevio.sg.WeixinUtil");
             // The Java side gets the current activity as its only argument.
-            tc.CallStatic("sendAuthRequest",new object[]{context});
+            weixinUtilClass.CallStatic("sendAuthRequest",new object[]{context});
         }
         #endregion
 

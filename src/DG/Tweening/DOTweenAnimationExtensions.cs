@@ -6,10 +6,10 @@ namespace DG.Tweening {
     public static class DOTweenAnimationExtensions
     {
         /// <summary>
-        /// Also true for subclasses and implemented interfaces; false when t is null.
+        /// Also true for subclasses and implemented interfaces; false when component is null.
         /// </summary>
-        public static bool IsSameOrSubclassOf<T>(this Component t){
-            return t is T;
+        public static bool IsSameOrSubclassOf<T>(this Component component){
+            return component is T;
         }
     }
 }

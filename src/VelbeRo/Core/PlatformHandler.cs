@@ -250,11 +250,10 @@ namespace VelbeRo.Core
             }
         }
         /// <summary>
-        /// Same method name as the history handler above, overloaded by parameter type; this one
-        /// marks the end of the history records.
+        /// Marks the end of the history records.
         /// </summary>
         [HandlerMethodAttribute((ushort)CommandType.HistoryUserRoomSendFinish, typeof(HistoryUserRoomSendFinish), "用户历史记录")]
-        private void OnHistoryUserRoomGetResp(HistoryUserRoomSendFinish resp)
+        private void OnHistoryUserRoomSendFinish(HistoryUserRoomSendFinish resp)
         {
             if (_socketHandler != null)
             {

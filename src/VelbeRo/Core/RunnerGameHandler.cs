@@ -39,7 +39,7 @@ namespace VelbeRo.Core
 		/// BattleManager method, so a select response and its push are handled alike.
 		/// </summary>
 		[HandlerMethodAttribute((ushort)Runner.RunnerGameCmd.CMD_BATTLE_STATUS_SELECT_PUSH, typeof(Runner.RunnerGameStatusSelectResponse), "选择的状态回包")]
-		private void OnGodGameStatusSelectPush(Runner.RunnerGameStatusSelectResponse resp)
+		private void OnRunnerStatusSelectPush(Runner.RunnerGameStatusSelectResponse resp)
 		{
 			SingletonMonoBehavior<BattleManager>.Instance.OnRunnerStatusSelect(resp);
 		}

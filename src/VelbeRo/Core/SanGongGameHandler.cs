@@ -75,12 +75,12 @@ namespace VelbeRo.Core
         {
         }
         [HandlerMethod((ushort)SanGongGame.CommandType.SanGongAddScoreResp, typeof(SanGongGame.PlayerenAddScoreResponse), "下注响应")]
-        void OnOxAddScoreResp(SanGongGame.PlayerenAddScoreResponse resp)
+        void OnSanGongAddScoreResp(SanGongGame.PlayerenAddScoreResponse resp)
         {
             BattleManagerExSanGong.OnSanGongAddScoreResp(BattleManager.Instance, resp);
         }
         [HandlerMethod((ushort)SanGongGame.CommandType.SanGongAddScorePush, typeof(SanGongGame.OtherPlayerenAddScorePush), "下注Push")]
-        void OnOxOtherAddScorePush(SanGongGame.OtherPlayerenAddScorePush resp)
+        void OnSanGongOtherAddScorePush(SanGongGame.OtherPlayerenAddScorePush resp)
         {
             BattleManagerExSanGong.OnSanGongOtherAddScore(BattleManager.Instance, resp);
         }

@@ -84,7 +84,7 @@ public class BattleManager : SingletonMonoBehavior<BattleManager>
     /// </summary>
     public void SendOxAddScore(enAddScoreNumber addScore)
     {
-        PlayerenAddScoreRequest req = new PlayerenAddScoreRequest();
+        PlayerAddScoreRequest req = new PlayerAddScoreRequest();
         req.addScore = addScore;
         SocketService.Instance.SendMessageToGameServer((ushort)OxGameCmd.CMD_BATTLE_USER_ADDSCORE_REQ, req);
     }
@@ -242,7 +242,7 @@ public void SendExpression(string expression)
     {
        
     }
-    public void OnOxAddScoreResp(PlayerenAddScoreResponse resp)
+    public void OnOxAddScoreResp(PlayerAddScoreResponse resp)
     {
         if (resp.result != OxCmdResult.OX_RESULT_OK)
         {
@@ -252,7 +252,7 @@ public void SendExpression(string expression)
             return;
         }
     }
-    public void OnOxOtherAddScore(OtherPlayerenAddScorePush resp)
+    public void OnOxOtherAddScore(OtherPlayerAddScorePush resp)
     {
        
     }

@@ -98,7 +98,7 @@ public static class BattleManagerExSanGong
     /// </summary>
     public static void SendSanGongAddScore(this BattleManager bm, SanGongGame.enAddScoreNumber addScore)
     {
-        SanGongGame.PlayerenAddScoreRequest req = new SanGongGame.PlayerenAddScoreRequest();
+        SanGongGame.PlayerAddScoreRequest req = new SanGongGame.PlayerAddScoreRequest();
         req.addScore = addScore;
         SocketService.Instance.SendMessageToGameServer((ushort)SanGongGameCmd.CMD_BATTLE_USER_ADDSCORE_REQ, req);
 
@@ -151,7 +151,7 @@ public static class BattleManagerExSanGong
         SanGongModelManager.Instance.OnSanGongBattleReady(resp);
     }
 
-    public static void OnSanGongAddScoreResp(this BattleManager bm, SanGongGame.PlayerenAddScoreResponse resp)
+    public static void OnSanGongAddScoreResp(this BattleManager bm, SanGongGame.PlayerAddScoreResponse resp)
     {
         if (resp.result != SanGongCmdResult.SanGong_RESULT_OK)
         {
@@ -165,7 +165,7 @@ public static class BattleManagerExSanGong
     /// <summary>
     /// Pushes about other players carry no result field, so they are always forwarded.
     /// </summary>
-    public static void OnSanGongOtherAddScore(this BattleManager bm, SanGongGame.OtherPlayerenAddScorePush resp)
+    public static void OnSanGongOtherAddScore(this BattleManager bm, SanGongGame.OtherPlayerAddScorePush resp)
     {
         SanGongModelManager.Instance.OnSanGongOtherAddScore(resp);
     }

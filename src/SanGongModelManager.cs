@@ -201,7 +201,7 @@ public class SanGongModelManager : SingletonMonoBehavior<SanGongModelManager>
 
 
 
-    public void OnSanGongAddScoreResp(PlayerenAddScoreResponse resp)
+    public void OnSanGongAddScoreResp(PlayerAddScoreResponse resp)
     {
         if (_sanGongRoomModel == null)
         {
@@ -233,7 +233,7 @@ public class SanGongModelManager : SingletonMonoBehavior<SanGongModelManager>
 
 
 
-    public void OnSanGongOtherAddScore(OtherPlayerenAddScorePush resp)
+    public void OnSanGongOtherAddScore(OtherPlayerAddScorePush resp)
     {
         if (_sanGongRoomModel == null)
         {

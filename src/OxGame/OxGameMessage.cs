@@ -542,10 +542,10 @@ namespace OxGame
 	/// addScore carries an enAddScoreNumber member, not a raw amount. The wire holds that member's
 	/// integer value.
 	/// </summary>
-	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PlayerenAddScoreRequest")]
-	public class PlayerenAddScoreRequest : global::ProtoBuf.IExtensible
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PlayerAddScoreRequest")]
+	public class PlayerAddScoreRequest : global::ProtoBuf.IExtensible
 	{
-		public PlayerenAddScoreRequest() {}
+		public PlayerAddScoreRequest() {}
 		
 		private OxGame.enAddScoreNumber _addScore;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"addScore", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -562,10 +562,10 @@ namespace OxGame
 	/// <summary>
 	/// cards and ruleType accompany the result code; cards stays empty when none were sent.
 	/// </summary>
-	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PlayerenAddScoreResponse")]
-	public class PlayerenAddScoreResponse : global::ProtoBuf.IExtensible
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PlayerAddScoreResponse")]
+	public class PlayerAddScoreResponse : global::ProtoBuf.IExtensible
 	{
-		public PlayerenAddScoreResponse() {}
+		public PlayerAddScoreResponse() {}
 		
 		private OxGame.OxCmdResult _result;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -596,10 +596,10 @@ namespace OxGame
 	/// <summary>
 	/// This push reports another player's stake, keyed by chair id, and reuses enAddScoreNumber.
 	/// </summary>
-	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"OtherPlayerenAddScorePush")]
-	public class OtherPlayerenAddScorePush : global::ProtoBuf.IExtensible
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"OtherPlayerAddScorePush")]
+	public class OtherPlayerAddScorePush : global::ProtoBuf.IExtensible
 	{
-		public OtherPlayerenAddScorePush() {}
+		public OtherPlayerAddScorePush() {}
 		
 		private uint _playerChairID;
 		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"playerChairID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]

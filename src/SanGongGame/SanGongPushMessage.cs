@@ -69,10 +69,10 @@ namespace SanGongGame
   /// The client's bet request. The chosen amount travels as the enum's integer value, so the
   /// numeric values of enAddScoreNumber must match on both ends.
   /// </summary>
-  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PlayerenAddScoreRequest")]
-  public class PlayerenAddScoreRequest : global::ProtoBuf.IExtensible
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PlayerAddScoreRequest")]
+  public class PlayerAddScoreRequest : global::ProtoBuf.IExtensible
   {
-    public PlayerenAddScoreRequest() {}
+    public PlayerAddScoreRequest() {}
     
     private enAddScoreNumber _addScore;
     [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"addScore", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -86,10 +86,10 @@ namespace SanGongGame
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
   
-  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PlayerenAddScoreResponse")]
-  public class PlayerenAddScoreResponse : global::ProtoBuf.IExtensible
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PlayerAddScoreResponse")]
+  public class PlayerAddScoreResponse : global::ProtoBuf.IExtensible
   {
-    public PlayerenAddScoreResponse() {}
+    public PlayerAddScoreResponse() {}
     
     private SanGongCmdResult _result;
     private readonly global::System.Collections.Generic.List<global::VelbeRo.Protobuf.PokerCard> _cards = new global::System.Collections.Generic.List<global::VelbeRo.Protobuf.PokerCard>();
@@ -157,10 +157,10 @@ namespace SanGongGame
   /// Tells the other clients about one player's bet. Field numbers start at 2 and peers match
   /// fields by number, so these numbers must stay as they are.
   /// </summary>
-  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"OtherPlayerenAddScorePush")]
-  public class OtherPlayerenAddScorePush : global::ProtoBuf.IExtensible
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"OtherPlayerAddScorePush")]
+  public class OtherPlayerAddScorePush : global::ProtoBuf.IExtensible
   {
-    public OtherPlayerenAddScorePush() {}
+    public OtherPlayerAddScorePush() {}
     
     private uint _playerChairID;
     private enAddScoreNumber _addScore;

@@ -73,7 +73,7 @@ namespace SanGongServer
                     OnSetConfig(conn, user, room, packet.Body<RoomSetConfigRequest>());
                     break;
                 case (ushort)SanGongGameCmd.CMD_BATTLE_USER_ADDSCORE_REQ:
-                    room.AddScore(conn, seat, packet.Body<PlayerenAddScoreRequest>().addScore);
+                    room.AddScore(conn, seat, packet.Body<PlayerAddScoreRequest>().addScore);
                     break;
                 case (ushort)SanGongGameCmd.CMD_BATTLE_SANGONG_OPERATOR_REQ:
                     room.SanGongOperate(conn, seat, packet.Body<SanGongOperatorRequest>().sanGongOperator);

@@ -379,7 +379,7 @@ namespace SanGongServer
                     {
                         seat.Bet = enAddScoreNumber.SCORE_1;
                         seat.HasBet = true;
-                        SendOthers(null, SanGongGameCmd.CMD_BATTLE_USER_ADDSCORE_PUSH, new OtherPlayerenAddScorePush { playerChairID = seat.Chair, addScore = seat.Bet });
+                        SendOthers(null, SanGongGameCmd.CMD_BATTLE_USER_ADDSCORE_PUSH, new OtherPlayerAddScorePush { playerChairID = seat.Chair, addScore = seat.Bet });
                     }
                 }
                 StartPlaying();
@@ -392,7 +392,7 @@ namespace SanGongServer
 
         public void AddScore(Connection conn, Seat seat, enAddScoreNumber score)
         {
-            var resp = new PlayerenAddScoreResponse { result = SanGongCmdResult.INVALID_STATUS_ERROR };
+            var resp = new PlayerAddScoreResponse { result = SanGongCmdResult.INVALID_STATUS_ERROR };
             if (Status != SanGongGameStatus.SanGongAddScore || seat.Chair == _banker || seat.HasBet || score == enAddScoreNumber.SCORE_0)
             {
                 conn.Send(SanGongGameCmd.CMD_BATTLE_USER_ADDSCORE_RESP, resp);
@@ -411,7 +411,7 @@ namespace SanGongServer
                 resp.ruleType = Cards.SanGongRule(seat.Cards);
             }
             conn.Send(SanGongGameCmd.CMD_BATTLE_USER_ADDSCORE_RESP, resp);
-            SendOthers(seat.User, SanGongGameCmd.CMD_BATTLE_USER_ADDSCORE_PUSH, new OtherPlayerenAddScorePush { playerChairID = seat.Chair, addScore = score });
+            SendOthers(seat.User, SanGongGameCmd.CMD_BATTLE_USER_ADDSCORE_PUSH, new OtherPlayerAddScorePush { playerChairID = seat.Chair, addScore = score });
 
             if (Seats.TrueForAll(s => s.HasBet || s.Chair == _banker))
             {

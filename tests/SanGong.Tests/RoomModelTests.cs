@@ -129,7 +129,7 @@ namespace SanGong.Tests
             Assert.Equal(3u, other.MuShiTimes);
             Assert.All(room.GetAllPlayer(), p => Assert.Equal(EPlayerRoomStatus.Playing, p.RoomStatus));
 
-            _manager.OnSanGongOtherAddScore(new OtherPlayerenAddScorePush { playerChairID = 1, addScore = enAddScoreNumber.SCORE_3 });
+            _manager.OnSanGongOtherAddScore(new OtherPlayerAddScorePush { playerChairID = 1, addScore = enAddScoreNumber.SCORE_3 });
             Assert.Equal(enAddScoreNumber.SCORE_3, other.AddScore);
 
             var opened = new SanGongOperatorResponse { playerChairID = 1, ruleType = PbSanGongRuleType.enBigKing, sanGongOperator = enSanGongOperator.OPEN_PAI };

@@ -127,14 +127,14 @@ namespace VelbeRo.Core
         /// <summary>
         /// Own bet reply and the bet push of others use different message types and handlers.
         /// </summary>
-        [HandlerMethodAttribute((ushort)CommandType.OxAddScoreResponse, typeof(PlayerenAddScoreResponse), "下注响应")]
-        private void OnOxAddScoreResp(PlayerenAddScoreResponse resp)
+        [HandlerMethodAttribute((ushort)CommandType.OxAddScoreResponse, typeof(PlayerAddScoreResponse), "下注响应")]
+        private void OnOxAddScoreResp(PlayerAddScoreResponse resp)
         {
             SingletonMonoBehavior<BattleManager>.Instance.OnOxAddScoreResp(resp);
         }
 
-        [HandlerMethodAttribute((ushort)CommandType.OxOtherAddScorePush, typeof(OtherPlayerenAddScorePush), "下注Push")]
-        private void OnOxOtherAddScorePush(OtherPlayerenAddScorePush resp)
+        [HandlerMethodAttribute((ushort)CommandType.OxOtherAddScorePush, typeof(OtherPlayerAddScorePush), "下注Push")]
+        private void OnOxOtherAddScorePush(OtherPlayerAddScorePush resp)
         {
             SingletonMonoBehavior<BattleManager>.Instance.OnOxOtherAddScore(resp);
         }

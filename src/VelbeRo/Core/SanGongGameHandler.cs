@@ -74,13 +74,13 @@ namespace VelbeRo.Core
         void OnSanGongBankerPokerCardPush(SanGongGame.BankerPokerCardPush push)
         {
         }
-        [HandlerMethod((ushort)SanGongGame.CommandType.SanGongAddScoreResp, typeof(SanGongGame.PlayerenAddScoreResponse), "下注响应")]
-        void OnSanGongAddScoreResp(SanGongGame.PlayerenAddScoreResponse resp)
+        [HandlerMethod((ushort)SanGongGame.CommandType.SanGongAddScoreResp, typeof(SanGongGame.PlayerAddScoreResponse), "下注响应")]
+        void OnSanGongAddScoreResp(SanGongGame.PlayerAddScoreResponse resp)
         {
             BattleManagerExSanGong.OnSanGongAddScoreResp(BattleManager.Instance, resp);
         }
-        [HandlerMethod((ushort)SanGongGame.CommandType.SanGongAddScorePush, typeof(SanGongGame.OtherPlayerenAddScorePush), "下注Push")]
-        void OnSanGongOtherAddScorePush(SanGongGame.OtherPlayerenAddScorePush resp)
+        [HandlerMethod((ushort)SanGongGame.CommandType.SanGongAddScorePush, typeof(SanGongGame.OtherPlayerAddScorePush), "下注Push")]
+        void OnSanGongOtherAddScorePush(SanGongGame.OtherPlayerAddScorePush resp)
         {
             BattleManagerExSanGong.OnSanGongOtherAddScore(BattleManager.Instance, resp);
         }

@@ -42,7 +42,7 @@ namespace SanGong.Tests.Jobs
             Play.AssertVisible(Mine + "*_bankerImage");
             Play.AssertHidden("_operateUI/*_score3Node");
 
-            wire.Send(SanGongGameCmd.CMD_BATTLE_USER_ADDSCORE_REQ, new PlayerenAddScoreRequest { addScore = enAddScoreNumber.SCORE_3 });
+            wire.Send(SanGongGameCmd.CMD_BATTLE_USER_ADDSCORE_REQ, new PlayerAddScoreRequest { addScore = enAddScoreNumber.SCORE_3 });
             Play.Until(() => Play.Sprite(seat + "*_addScoreImage") == "sangong_battle_chip3", "the other player's chip");
             Play.Until(() => Play.Visible("_operateUI/*_normalNode"), "the open and rub buttons");
             Play.AssertVisible("_clockUI");
@@ -98,7 +98,7 @@ namespace SanGong.Tests.Jobs
 
             Play.Until(() => Play.Visible("_operateUI/*_score3Node"), "the bet buttons");
             Play.Click("SanGongOperateUI.OnScore3Click");
-            var bet = host.Next<OtherPlayerenAddScorePush>(SanGongGameCmd.CMD_BATTLE_USER_ADDSCORE_PUSH);
+            var bet = host.Next<OtherPlayerAddScorePush>(SanGongGameCmd.CMD_BATTLE_USER_ADDSCORE_PUSH);
             Assert.Equal(enAddScoreNumber.SCORE_3, bet.addScore);
             Play.Until(() => Play.Sprite(Mine + "*_addScoreImage") == "sangong_battle_chip3", "my chip");
             Assert.Matches("点|天公", Play.Text(Mine + "*_ruleText"));

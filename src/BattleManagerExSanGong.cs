@@ -43,7 +43,7 @@ public static class BattleManagerExSanGong
 
 
     /// <summary>
-    /// Starts the cuo action; SendSanGongCuoCardFinishi sends the matching finish operator.
+    /// Starts the cuo action; SendSanGongCuoCardFinish sends the matching finish operator.
     /// </summary>
     public static void SendSanGongCuoCard(this BattleManager bm)
     {
@@ -52,7 +52,7 @@ public static class BattleManagerExSanGong
         SocketService.Instance.SendMessageToGameServer((ushort)SanGongGameCmd.CMD_BATTLE_SANGONG_OPERATOR_REQ, req);
     }
 
-    public static void SendSanGongCuoCardFinishi(this BattleManager bm)
+    public static void SendSanGongCuoCardFinish(this BattleManager bm)
     {
         SanGongGame.SanGongOperatorRequest req = new SanGongGame.SanGongOperatorRequest();
         req.sanGongOperator = SanGongGame.enSanGongOperator.SANGONG_CUO_PAI_FINISH;

@@ -3,7 +3,7 @@
 /// </summary>
 public interface ISocketHandler
 {
-    void OnPlatfromSocketData(ushort cmd, ProtoBuf.IExtensible body);
+    void OnPlatformSocketData(ushort cmd, ProtoBuf.IExtensible body);
 
     void OnGameSocketData(ushort cmd, ProtoBuf.IExtensible body);
 }

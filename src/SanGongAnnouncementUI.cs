@@ -38,7 +38,7 @@ public class SanGongAnnouncementUI : UIViewController
 {
     /// <summary>
     /// Request and response command ids for the login-server channel. The response is matched by id
-    /// in OnPlatfromSocketData.
+    /// in OnPlatformSocketData.
     /// </summary>
     private const ushort CMD_ANNOUNCEMENT_GET = (ushort)PlatformCmd.CMD_ANNOUNCEMENT_GET_REQ;
     private const ushort CMD_ANNOUNCEMENT_GET_RESPONSE = (ushort)PlatformCmd.CMD_ANNOUNCEMENT_GET_RESP;
@@ -213,7 +213,7 @@ public class SanGongAnnouncementUI : UIViewController
         SocketService.Instance.SendMessageToLoginServer(CMD_ANNOUNCEMENT_GET, request);
     }
 
-    public override void OnPlatfromSocketData(ushort cmd, IExtensible body)
+    public override void OnPlatformSocketData(ushort cmd, IExtensible body)
     {
         if (cmd == CMD_ANNOUNCEMENT_GET_RESPONSE)
         {

@@ -127,7 +127,7 @@ public class SanGongBattleRetrospectUI : UIViewController
         UpdateShowData();
     }
 
-    public override void OnPlatfromSocketData(ushort cmd, ProtoBuf.IExtensible body)
+    public override void OnPlatformSocketData(ushort cmd, ProtoBuf.IExtensible body)
     {
     }
 

@@ -16,7 +16,7 @@ public class SanGongBattleRoundResultUI : UIViewController
         set { _onReadyEvent = value; }
     }
 
-    public void UpdataData(bool isWin)
+    public void UpdateData(bool isWin)
     {
         _winObj.SetActive(isWin);
         if (isWin)
@@ -39,7 +39,7 @@ public class SanGongBattleRoundResultUI : UIViewController
         }
     }
 
-    public override void OnPlatfromSocketData(ushort cmd, ProtoBuf.IExtensible body)
+    public override void OnPlatformSocketData(ushort cmd, ProtoBuf.IExtensible body)
     {
     }
 

@@ -580,7 +580,7 @@ public class SanGongBattleUI : UIViewController
 		if(room.GameStatus == SanGongGame.SanGongGameStatus.SanGongReady
 			&& myModel.RoomStatus == EPlayerRoomStatus.Waiting)
 		{
-			_roundResultUI.UpdataData(false);
+			_roundResultUI.UpdateData(false);
 			_roundResultUI.Open();
 
 			_playersUI [0].ShowWaitingImage(true);
@@ -754,7 +754,7 @@ public class SanGongBattleUI : UIViewController
                     playerUi.ShowWaitingImage(true);
                     if (model.PlayerId == GlobalData.myModel.PlayerId)
                     {
-                        _roundResultUI.UpdataData(false);
+                        _roundResultUI.UpdateData(false);
                         _roundResultUI.Open();
                     }
                 }
@@ -1019,7 +1019,7 @@ public class SanGongBattleUI : UIViewController
             {
                 // Only the local player's score decides whether the round-result panel shows a
                 // win.
-                _roundResultUI.UpdataData(results[i].score > 0);
+                _roundResultUI.UpdateData(results[i].score > 0);
             }
         }
 		// The round-result panel opens 2 s later so the card reveal and chip animation can be seen
@@ -1604,7 +1604,7 @@ public class SanGongBattleUI : UIViewController
 
 		if (SanGongConfig.SanGongGameType == SanGongGame.enGameType.SANGONG_TYPE) {
 			// 发送三公搓牌结束
-			BattleManagerExSanGong.SendSanGongCuoCardFinishi (SingletonMonoBehavior<BattleManager> .Instance);
+			BattleManagerExSanGong.SendSanGongCuoCardFinish (SingletonMonoBehavior<BattleManager> .Instance);
 		} else {
             SanGongRoomModel room = SingletonMonoBehavior<SanGongModelManager>.Instance.SanGongRoomModel;
             SanGongPlayerModel player = room.GetPlayerById (GlobalData.myModel.PlayerId) as SanGongPlayerModel;
@@ -1795,6 +1795,6 @@ public class SanGongBattleUI : UIViewController
 		_imSdk.RecordStartPlayUrl(url);
 	}
 
-	public override void OnPlatfromSocketData (ushort cmd, ProtoBuf.IExtensible body) {}
+	public override void OnPlatformSocketData (ushort cmd, ProtoBuf.IExtensible body) {}
 	public override void OnGameSocketData (ushort cmd, ProtoBuf.IExtensible body) {}
 }

@@ -95,7 +95,7 @@ public class SanGongClockUI : UIViewController
 
     #region 通信
 
-    public override void OnPlatfromSocketData(ushort cmd, IExtensible body)
+    public override void OnPlatformSocketData(ushort cmd, IExtensible body)
     {
     }
 

@@ -17,11 +17,11 @@ public static class SanGongConfig
     public const string SANGONG_GAME_TYPE = "SangGongGameType";
     public const string SANGONG_ROUND = "SanGongRound";
     public const string SANGONG_RULE = "SanGongRule";
-    public const string SANGONG_MULIPLE = "SanGongMultiple";
+    public const string SANGONG_MULTIPLE = "SanGongMultiple";
 
     public const string MUSHI_ROUND = "MuShiRound";
     public const string MUSHI_RULE = "MuShiRule";
-    public const string MUSHI_MULIPLE = "MuShiMultiple";
+    public const string MUSHI_MULTIPLE = "MuShiMultiple";
     public const string MUSHI_KING_NUM = "MuShiKingNum";
 
     public const string SANGONG_LANGUAGE = "SanGongLanguage";
@@ -460,7 +460,7 @@ public static class SanGongConfig
     /// <summary>
     /// times must be 1 to 10. Zero or anything above 10 returns null.
     /// </summary>
-    public static string GetTimesrSound(uint times)
+    public static string GetTimesSound(uint times)
     {
         if (_timesSounds.ContainsKey(times))
         {

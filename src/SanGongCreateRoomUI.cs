@@ -208,15 +208,15 @@ public class SanGongCreateRoomUI : Dialog
         SanGongConfig.SanGongPlayingMethod = _rules[LoadPrefs(SanGongConfig.SANGONG_RULE)];
         OnRuleToggleChanged(LoadPrefs(SanGongConfig.SANGONG_RULE));
 
-        SanGongConfig.SanGongMultiple = _multiples[LoadPrefs(SanGongConfig.SANGONG_MULIPLE)];
-        OnMultipleToggleChanged(LoadPrefs(SanGongConfig.SANGONG_MULIPLE));
+        SanGongConfig.SanGongMultiple = _multiples[LoadPrefs(SanGongConfig.SANGONG_MULTIPLE)];
+        OnMultipleToggleChanged(LoadPrefs(SanGongConfig.SANGONG_MULTIPLE));
 
         // MuShi
         SanGongConfig.MuShiPlayingMethod = _muShiRules[LoadPrefs(SanGongConfig.MUSHI_RULE)];
         OnMuShiRuleToggleChanged(LoadPrefs(SanGongConfig.MUSHI_RULE));
 
-        SanGongConfig.MuShiMultiple = _muShiMultiples[LoadPrefs(SanGongConfig.MUSHI_MULIPLE)];
-        OnMuShiMultipleToggleChanged(LoadPrefs(SanGongConfig.MUSHI_MULIPLE));
+        SanGongConfig.MuShiMultiple = _muShiMultiples[LoadPrefs(SanGongConfig.MUSHI_MULTIPLE)];
+        OnMuShiMultipleToggleChanged(LoadPrefs(SanGongConfig.MUSHI_MULTIPLE));
 
         // Any stored value other than 1 maps to index 0, the two-ghost entry. The toggle shows the
         // same choice.
@@ -350,7 +350,7 @@ public class SanGongCreateRoomUI : Dialog
 
         SanGongConfig.SanGongMultiple = _multiples[value];
 
-        PlayerPrefs.SetInt(SanGongConfig.SANGONG_MULIPLE, value);
+        PlayerPrefs.SetInt(SanGongConfig.SANGONG_MULTIPLE, value);
     }
 
     /// <summary>
@@ -416,7 +416,7 @@ public class SanGongCreateRoomUI : Dialog
 
         SanGongConfig.MuShiMultiple = _multiples[value];
 
-        PlayerPrefs.SetInt(SanGongConfig.MUSHI_MULIPLE, value);
+        PlayerPrefs.SetInt(SanGongConfig.MUSHI_MULTIPLE, value);
     }
 
     /// <summary>

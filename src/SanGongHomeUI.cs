@@ -141,7 +141,7 @@ public class SanGongHomeUI : UIViewController
     /// <summary>
     /// 大厅游戏
     /// </summary>
-    public override void OnPlatfromSocketData(ushort cmd, IExtensible body)
+    public override void OnPlatformSocketData(ushort cmd, IExtensible body)
     {
         if (cmd == (ushort)PlatformCmd.CMD_PLAYER_TREASURE_CHANGE_PUSH)
         {

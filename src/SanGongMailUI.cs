@@ -80,11 +80,11 @@ public class SanGongMailUI : UIViewController
     {
         MailGetRequest request = new MailGetRequest();
         // Request 820 goes to the login server, and its reply arrives as 821 through
-        // OnPlatfromSocketData.
+        // OnPlatformSocketData.
         SingletonMonoBehavior<SocketService>.Instance.SendMessageToLoginServer((ushort)PlatformCmd.CMD_MAIL_GET_REQ, request);
     }
 
-    public override void OnPlatfromSocketData(ushort cmd, IExtensible body)
+    public override void OnPlatformSocketData(ushort cmd, IExtensible body)
     {
         if (cmd == (ushort)PlatformCmd.CMD_MAIL_GET_RESP)
         {

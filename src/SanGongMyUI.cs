@@ -138,7 +138,7 @@ public class SanGongMyUI : UIViewController
         SingletonMonoBehavior<UIController>.Instance.Alert("你确认要退出当前账号吗？", () => { SingletonMonoBehavior<UserManager>.Instance.Logout(); }, EAlert.OkAndCancel, null);
     }
 
-    public override void OnPlatfromSocketData(ushort cmd, IExtensible body)
+    public override void OnPlatformSocketData(ushort cmd, IExtensible body)
     {
         // Push 680 carries the treasure totals. A negative delta is reported as a purchase of its
         // absolute value, for example a delta of -30 reports 30. The stored totals are narrowed to

@@ -383,7 +383,7 @@ public class SanGongPlayerUI : BasePlayerUI
         {
             SingletonMonoBehavior<AudioController>.Instance.PlayOneShot(SanGongConfig.GetMuShiRuleSoundName(type), delegate ()
             {
-                SingletonMonoBehavior<AudioController>.Instance.PlayOneShot(SanGongConfig.GetTimesrSound(times), null);
+                SingletonMonoBehavior<AudioController>.Instance.PlayOneShot(SanGongConfig.GetTimesSound(times), null);
             });
         });
     }

@@ -151,7 +151,7 @@ public class SanGongRecordUI : UIViewController
         UpdateData();
     }
 
-    public override void OnPlatfromSocketData(ushort cmd, IExtensible body)
+    public override void OnPlatformSocketData(ushort cmd, IExtensible body)
     {
         // 810 pushes new totals, each 801 adds one room record, and 804 ends the sequence, hides
         // the waiting dialog and rebuilds the list.

@@ -3,7 +3,7 @@
 /// </summary>
 public abstract class UIViewController : Dialog, ISocketHandler
 {
-    public virtual void OnPlatfromSocketData(ushort cmd, ProtoBuf.IExtensible body)
+    public virtual void OnPlatformSocketData(ushort cmd, ProtoBuf.IExtensible body)
     {
     }
 

@@ -347,7 +347,7 @@ public class UserManager : SingletonMonoBehavior<UserManager>
     /// On success it stores the new credentials, the player profile and the room and session data
     /// needed later to verify on the game server.
     /// </summary>
-    public void OnUserVeriryResp(UserVerifyResponse resp)
+    public void OnUserVerifyResp(UserVerifyResponse resp)
     {
         if (resp.result != PlatformResult.PLATFORM_RESULT_OK)
         {
@@ -561,7 +561,7 @@ public class UserManager : SingletonMonoBehavior<UserManager>
         SocketService.Instance.SendMessageToGameServer((ushort)PlatformCmd.CMD_GAME_SERVER_USER_VERIFY_REQ, req);
     }
 
-    public void OnGameServerUserVeriryResp(GameServerUserVerifyResponse resp)
+    public void OnGameServerUserVerifyResp(GameServerUserVerifyResponse resp)
     {
         if (resp.result != PlatformResult.PLATFORM_RESULT_OK)
         {

@@ -57,14 +57,14 @@ namespace Model
         /// <summary>
         /// GetRange throws if begin and count run past the end of the list.
         /// </summary>
-        public CardLibrary GetSubLibray(int begin, int count)
+        public CardLibrary GetSubLibrary(int begin, int count)
         {
             var result = new CardLibrary();
             result.AddCards(_cards.GetRange(begin, count).ToArray());
             return result;
         }
 
-        public CardLibrary GetSubLibrayAndSort(int begin, int count)
+        public CardLibrary GetSubLibraryAndSort(int begin, int count)
         {
             var result = new CardLibrary();
             result.AddCards(_cards.GetRange(begin, count).ToArray());

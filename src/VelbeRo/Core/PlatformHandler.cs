@@ -161,9 +161,9 @@ namespace VelbeRo.Core
         /// LoginServerLoginFinish before switching screens.
         /// </summary>
         [HandlerMethodAttribute((ushort)CommandType.UserVerifyResponse, typeof(UserVerifyResponse), "用户验证，接下来会推送一些配置，等到LoginServerLoginFinish才可以一跳转UI界面")]
-        private void OnUserVeriryResp(UserVerifyResponse resp)
+        private void OnUserVerifyResp(UserVerifyResponse resp)
         {
-            SingletonMonoBehavior<UserManager>.Instance.OnUserVeriryResp(resp);
+            SingletonMonoBehavior<UserManager>.Instance.OnUserVerifyResp(resp);
         }
 
         /// <summary>
@@ -212,9 +212,9 @@ namespace VelbeRo.Core
         /// Game server login follows the login server steps, ending with GameServerLoginFinish.
         /// </summary>
         [HandlerMethodAttribute((ushort)CommandType.GameServerUserVerifyResponse, typeof(GameServerUserVerifyResponse), "游戏服用户验证")]
-        private void OnGameServerUserVeriryResp(GameServerUserVerifyResponse resp)
+        private void OnGameServerUserVerifyResp(GameServerUserVerifyResponse resp)
         {
-            SingletonMonoBehavior<UserManager>.Instance.OnGameServerUserVeriryResp(resp);
+            SingletonMonoBehavior<UserManager>.Instance.OnGameServerUserVerifyResp(resp);
         }
 
         [HandlerMethodAttribute((ushort)CommandType.GameServerLoginFinish, typeof(GameServerLoginFinish), "登陆游戏服完成")]
@@ -238,7 +238,7 @@ namespace VelbeRo.Core
         {
             if (_socketHandler != null)
             {
-                _socketHandler.OnPlatfromSocketData((int)CommandType.MailGetResponse, resp);
+                _socketHandler.OnPlatformSocketData((int)CommandType.MailGetResponse, resp);
             }
         }
         [HandlerMethodAttribute((ushort)CommandType.HistoryUserRoomGetResponse, typeof(HistoryUserRoomGetResponse), "用户历史记录")]
@@ -246,7 +246,7 @@ namespace VelbeRo.Core
         {
             if (_socketHandler != null)
             {
-                _socketHandler.OnPlatfromSocketData((int)CommandType.HistoryUserRoomGetResponse, resp);
+                _socketHandler.OnPlatformSocketData((int)CommandType.HistoryUserRoomGetResponse, resp);
             }
         }
         /// <summary>
@@ -257,7 +257,7 @@ namespace VelbeRo.Core
         {
             if (_socketHandler != null)
             {
-                _socketHandler.OnPlatfromSocketData((int)CommandType.HistoryUserRoomSendFinish, resp);
+                _socketHandler.OnPlatformSocketData((int)CommandType.HistoryUserRoomSendFinish, resp);
             }
         }
 
@@ -269,7 +269,7 @@ namespace VelbeRo.Core
         {
             if (_socketHandler != null)
             {
-                _socketHandler.OnPlatfromSocketData((int)CommandType.RecordUserRoomPush, push);
+                _socketHandler.OnPlatformSocketData((int)CommandType.RecordUserRoomPush, push);
             }
         }
         /// <summary>
@@ -280,7 +280,7 @@ namespace VelbeRo.Core
         {
             if (_socketHandler != null)
             {
-                _socketHandler.OnPlatfromSocketData((int)CommandType.PlayerTreasureChangePush, resp);
+                _socketHandler.OnPlatformSocketData((int)CommandType.PlayerTreasureChangePush, resp);
             }
         }
 
@@ -289,7 +289,7 @@ namespace VelbeRo.Core
         {
             if (_socketHandler != null)
             {
-                _socketHandler.OnPlatfromSocketData((int)CommandType.AnnouncementGetResponse, resp);
+                _socketHandler.OnPlatformSocketData((int)CommandType.AnnouncementGetResponse, resp);
             }
         }
 

@@ -22,7 +22,7 @@ namespace SanGong.Tests.Jobs
             Assert.StartsWith("欢迎来到三公", Play.Text("_mailController/*_templateCell(Clone)/*_contentLbl"));
             var reply = new MailGetResponse();
             reply.mailItem.Add(new MailItem { mailId = 2, title = "通知", content = "维护", sendTime = "2026-12-14 09:05" });
-            UnityEngine.Object.FindObjectOfType<SanGongMailUI>().OnPlatfromSocketData(821, reply);
+            UnityEngine.Object.FindObjectOfType<SanGongMailUI>().OnPlatformSocketData(821, reply);
             Play.Frame();
             Assert.Single(Play.Screen().Split('\n'), l => l.EndsWith("_mailController/_contentObj/_templateCell(Clone)/_titleLbl text=\"通知\""));
             Assert.DoesNotContain("欢迎", Play.Screen());

@@ -418,7 +418,7 @@ public class BasePlayerUI : MonoBehaviour
                         if (_timeFrame.color != Color.red)
                         {
                             _timeFrame.color = Color.red;
-                            SingletonMonoBehavior<AudioController>.Instance.PlayOneShot("sangong/sangong_delay");
+                            SingletonMonoBehavior<AudioController>.Instance.PlayOneShot(SanGongConfig.AUDIO_4_DELAY);
                         }
                     }
                     else if (_timeFrame.fillAmount <= 2.0f / 3.0f)

@@ -23,7 +23,7 @@ public class SanGongBattleRoundResultUI : UIViewController
         {
             // Scale starts at zero so the one-second DOScale pops the banner in.
             _winObj.transform.localScale = new Vector3(0, 0, 0);
-            SingletonMonoBehavior<AudioController>.Instance.PlayOneShot("sangong/sangong_ying");
+            SingletonMonoBehavior<AudioController>.Instance.PlayOneShot(SanGongConfig.AUDIO_4_YING);
             _winObj.transform.DOScale(new Vector3(1, 1, 1), 1);
         }
     }

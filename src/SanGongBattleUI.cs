@@ -205,7 +205,7 @@ public class SanGongBattleUI : UIViewController
 		// 退出房间
 		_disbandUI.OnCancelEvent += OnDisbandCancelEvent;
 		_disbandUI.OnAgreeEvent += OnDisbandAgreeEvent;
-		_disbandUI.OnRefuseEvent += OnRefuseEventEvent;
+		_disbandUI.OnRefuseEvent += OnDisbandRefuseEvent;
 
 		// 挂挂乐
 		_gglUi.SetGglCallback(OnGuaGuaLeOpened);
@@ -966,12 +966,12 @@ public class SanGongBattleUI : UIViewController
 		// 0.2 s. For 3 cards this is about 1.1 s in total.
 		for(int i = 0; i < cardCount; i++) {
 			
-			SingletonMonoBehavior<AudioController>.Instance.PlayOneShot("sangong/sangong_dealhand");
+			SingletonMonoBehavior<AudioController>.Instance.PlayOneShot(SanGongConfig.AUDIO_4_DEALHAND);
 			yield return new WaitForSeconds (0.3f);
 		}
 
         yield return new WaitForSeconds(0.2f);
-        SingletonMonoBehavior<AudioController>.Instance.PlayOneShot("sangong/sangong_cooldown");
+        SingletonMonoBehavior<AudioController>.Instance.PlayOneShot(SanGongConfig.AUDIO_4_COOLDOWN);
     }
 
 	// 局结束
@@ -1556,7 +1556,7 @@ public class SanGongBattleUI : UIViewController
 	}
 
 	// 拒绝解散房间
-	public void OnRefuseEventEvent()
+	public void OnDisbandRefuseEvent()
 	{
 		SingletonMonoBehavior<RoomManager> .Instance.SendRefuseDisbandRoom ();
 	}

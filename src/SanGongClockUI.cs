@@ -46,7 +46,7 @@ public class SanGongClockUI : UIViewController
                         _isClockMove = true;
                     }
                     _isPlayingCooldown = true;
-                    SingletonMonoBehavior<AudioController>.Instance.PlayOneShot("sangong/sangong_cooldown2");
+                    SingletonMonoBehavior<AudioController>.Instance.PlayOneShot(SanGongConfig.AUDIO_4_COOLDOWN2);
                     if (_isClockMove)
                     {
                         _isClockMove = false;
@@ -65,7 +65,7 @@ public class SanGongClockUI : UIViewController
     {
         if (_isPlayingCooldown)
         {
-            SingletonMonoBehavior<AudioController>.Instance.StopSound("sangong/sangong_cooldown2");
+            SingletonMonoBehavior<AudioController>.Instance.StopSound(SanGongConfig.AUDIO_4_COOLDOWN2);
         }
 
         _isPlayingCooldown = false;

@@ -356,7 +356,7 @@ public class SanGongPlayerUI : BasePlayerUI
     /// </summary>
     public void OpenSelfLastCard(CardModel card, PbSanGongRuleType type)
     {
-        SingletonMonoBehavior<AudioController>.Instance.PlayOneShot("sangong/sangong_showcard", () => {
+        SingletonMonoBehavior<AudioController>.Instance.PlayOneShot(SanGongConfig.AUDIO_4_SHOW_CARD, () => {
             SingletonMonoBehavior<AudioController>.Instance.PlayOneShot(SanGongConfig.GetRuleSoundName(type), null);
         });
 
@@ -379,7 +379,7 @@ public class SanGongPlayerUI : BasePlayerUI
         _ruleText.text = SanGongConfig.GetMuShiRuleName(type) + SanGongConfig.GetMuShiDecorateName(decorate);
         this.TurnEnd();
         // Three sounds chain through callbacks: reveal, then rank, then the multiplier for times.
-        SingletonMonoBehavior<AudioController>.Instance.PlayOneShot("sangong/sangong_showcard", delegate ()
+        SingletonMonoBehavior<AudioController>.Instance.PlayOneShot(SanGongConfig.AUDIO_4_SHOW_CARD, delegate ()
         {
             SingletonMonoBehavior<AudioController>.Instance.PlayOneShot(SanGongConfig.GetMuShiRuleSoundName(type), delegate ()
             {
@@ -443,7 +443,7 @@ public class SanGongPlayerUI : BasePlayerUI
         }
         InitOriginPosition();
 
-        SingletonMonoBehavior<AudioController>.Instance.PlayOneShot("sangong/sangong_chipmove", null);
+        SingletonMonoBehavior<AudioController>.Instance.PlayOneShot(SanGongConfig.AUDIO_4_CHIP_MOVE, null);
 
         Vector2 bankerLocalPos = Vector2.zero;
         Vector3 bankerScreenPoint = Camera.main.WorldToScreenPoint(bankerTran.position);

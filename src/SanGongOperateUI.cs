@@ -173,11 +173,11 @@ public class SanGongOperateUI : Dialog
                     string file = string.Empty;
                     // The banker check comes first, so a banker at TianGong8 or above gets the "bi"
                     // sprite rather than "kai". Anything below TianGong8 gets "guo".
-                    if (room.BankerChairId == myPlayer.ChairId && (int)(myPlayer.MuShiRuleType) >= (int)SanGongGame.PbMuShiRuleType.TianGong8)
+                    if (room.BankerChairId == myPlayer.ChairId && myPlayer.MuShiRuleType >= SanGongGame.PbMuShiRuleType.TianGong8)
                     {
                         file = "sangong_battle_bi";
                     }
-                    else if ((int)(myPlayer.MuShiRuleType) >= (int)SanGongGame.PbMuShiRuleType.TianGong8)
+                    else if (myPlayer.MuShiRuleType >= SanGongGame.PbMuShiRuleType.TianGong8)
                     {
                         file = "sangong_battle_kai";
                     }
